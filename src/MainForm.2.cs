@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO.Ports;	
 using System.IO;
 
-using SerialData;
 using SerialURP_CP.Properties;
 
 namespace Microsoft.Samples.SerialTest
