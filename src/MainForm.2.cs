@@ -745,6 +745,11 @@ private void divide_multiplicador()
             maskedTextBox_endereco_rede.Text = "1";
             rele_address = 1;
 
+            // .NET raises TypeValidationCompleted only when ValidatingType is set.
+            maskedTextBox_endereco_rede.ValidatingType = typeof(System.Decimal);
+            maskedTextBox_tempo_retransmissao.ValidatingType = typeof(System.Decimal);
+            maskedTextBox_tentativas.ValidatingType = typeof(System.Decimal);
+
             // Get a list of serial port names.
             ushort i;
             String[] ports = SerialPort.GetPortNames();
@@ -781,8 +786,7 @@ private void divide_multiplicador()
             maskedTextBox_reg059.ValidatingType = typeof(System.Decimal);
             maskedTextBox_reg059.TypeValidationCompleted += new TypeValidationEventHandler(maskedTextBox_reg059_TypeValidationCompleted);
 
-            // Unlike the other register boxes, reg060 gets no ValidatingType. Its
-            // TypeValidationCompleted handler therefore runs against the box's default type.
+            maskedTextBox_reg060.ValidatingType = typeof(System.Decimal);
             maskedTextBox_reg060.TypeValidationCompleted += new TypeValidationEventHandler(maskedTextBox_reg060_TypeValidationCompleted);
 
             maskedTextBox_reg061.ValidatingType = typeof(System.Decimal);

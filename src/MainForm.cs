@@ -114,13 +114,13 @@ namespace Microsoft.Samples.SerialTest {
 
         private void convert_data_to_string1(float temp_float) {
 
-            // The value is cut to three decimals by truncation, and 0.01 is added when the dropped
-            // part is at least half a thousandth. Example: 1.2345 gives 1234.5, so 1.234 + 0.01 =
-            // 1.244. The bump is 0.01, not 0.001.
+            // The value is cut to three decimals by truncation, and 0.001 is added when the dropped
+            // part is at least half a thousandth. Example: 1.2345 gives 1234.5, so 1.234 + 0.001 =
+            // 1.235.
             temp_float *= 1000;
             float temp_float1 = temp_float % 1;
             temp_float = (temp_float - temp_float1) / 1000;
-            if (temp_float1 >= 0.5) temp_float += 0.01F;
+            if (temp_float1 >= 0.5) temp_float += 0.001F;
             tmp_string = Convert.ToString(temp_float);
         }
 

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,6 +25,7 @@ namespace SerialURP_CP.Tests {
             Pasta = pasta ?? Path.Combine(Path.GetTempPath(), "urp_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Pasta);
             Directory.SetCurrentDirectory(Pasta);
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Form = new MainForm();
             Form.Show();
             Espera(100);
@@ -37,6 +41,45 @@ namespace SerialURP_CP.Tests {
 
         public object Chama(string metodo, params object[] argumentos) {
             return typeof(MainForm).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, argumentos);
+        }
+
+        // Types the text into a box and presses Enter, as a user does.
+        public void Entra(string caixa, string texto) {
+            Control controle = Campo<Control>(caixa);
+            controle.Text = texto;
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controle, new object[] { new KeyPressEventArgs('\r') });
+        }
+
+        // Raises TypeValidationCompleted as .NET does on leaving the box (Mono never raises it).
+        public void Valida(string caixa, string texto) {
+            MaskedTextBox controle = Campo<MaskedTextBox>(caixa);
+            controle.Text = texto;
+            object chave = typeof(MaskedTextBox).GetField("TypeValidationCompletedEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            System.ComponentModel.EventHandlerList eventos = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controle);
+            ((TypeValidationEventHandler)eventos[chave])(controle, new TypeValidationEventArgs(typeof(decimal), false, null, ""));
+        }
+
+        // Runs the action that opens a file dialog, and answers the dialog with the file name.
+        public void Dialogo(string arquivo, Action acao) {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) => {
+                Form dialogo = Application.OpenForms[Application.OpenForms.Count - 1];
+                if (dialogo == Form) return;
+                timer.Stop();
+                Todos(dialogo).Last(c => c.GetType() == typeof(ComboBox)).Text = arquivo;
+                Todos(dialogo).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+            acao();
+            timer.Dispose();
+        }
+
+        private static IEnumerable<Control> Todos(Control pai) {
+            foreach (Control filho in pai.Controls) {
+                yield return filho;
+                foreach (Control neto in Todos(filho)) yield return neto;
+            }
         }
 
         public string Arquivo(string nome) {
