@@ -16,7 +16,12 @@ namespace Serial_com {
         // The register that the form is at.
         public int address;
 
+        // The reader waits for bytes in steps of this many milliseconds.
+        private const int passo_de_leitura = 50;
+
         private SerialPort porta;
+        private Thread leitor;
+        private int tempo_limite;
         private object trava = new object();
         private byte[] pedido = new byte[6];
         private byte[] quadro = new byte[256];
@@ -25,13 +30,12 @@ namespace Serial_com {
 
         public Serial_modbus(string portName, int readTimeout) {
             porta = new SerialPort(portName, 9600, Parity.None, 8, StopBits.One);
-            // Each wait for reply bytes ends after readTimeout, and a reply left incomplete by then
-            // is dropped.
-            porta.ReadTimeout = readTimeout;
+            porta.ReadTimeout = passo_de_leitura;
+            tempo_limite = readTimeout;
             porta.Open();
 
             // Mono raises no DataReceived event, so a thread of its own reads the port.
-            Thread leitor = new Thread(ler_porta);
+            leitor = new Thread(ler_porta);
             leitor.IsBackground = true;
             leitor.Start();
         }
@@ -42,6 +46,9 @@ namespace Serial_com {
 
         public void Close() {
             porta.Close();
+            // The reader ends before the port can be opened again: a port opened later may get the
+            // same file descriptor, and the reader would take its bytes.
+            leitor.Join();
         }
 
         public void SendReturnData(byte function, int length, byte[] data) {
@@ -66,6 +73,7 @@ namespace Serial_com {
 
         private void ler_porta() {
             byte[] bloco = new byte[256];
+            int silencio = 0;
 
             while (porta.IsOpen) {
                 int lidos;
@@ -73,13 +81,17 @@ namespace Serial_com {
                     lidos = porta.Read(bloco, 0, bloco.Length);
                 }
                 catch (TimeoutException) {
-                    lock (trava) recebidos = 0;
+                    // Each wait for reply bytes ends after the read timeout, and a reply left
+                    // incomplete by then is dropped.
+                    silencio += passo_de_leitura;
+                    if (silencio >= tempo_limite) lock (trava) recebidos = 0;
                     continue;
                 }
                 catch (Exception) {
                     // The port was closed.
                     return;
                 }
+                silencio = 0;
 
                 lock (trava) {
                     for (int i = 0; i < lidos; i++) {
@@ -101,7 +113,7 @@ namespace Serial_com {
             recebidos = 0;
 
             if (tamanho_resposta == 0 || tamanho != tamanho_resposta) return;
-            if (calcula_crc(quadro, tamanho) != (quadro[tamanho - 2] | (quadro[tamanho - 1] << 8))) return;
+            if (calcula_crc(quadro, tamanho - 2) != (quadro[tamanho - 2] | (quadro[tamanho - 1] << 8))) return;
             if (quadro[0] != pedido[0] || quadro[1] != pedido[1]) return;
             for (int i = 2; i < 6; i++)
                 if (pedido[1] == 0x06 && quadro[i] != pedido[i]) return;

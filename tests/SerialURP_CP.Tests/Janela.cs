@@ -21,9 +21,12 @@ namespace SerialURP_CP.Tests {
         public readonly string Pasta;
         private readonly string anterior = Directory.GetCurrentDirectory();
 
+        public static string NovaPasta() {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "urp_" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
         public Janela(string pasta = null) {
-            Pasta = pasta ?? Path.Combine(Path.GetTempPath(), "urp_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Pasta);
+            Pasta = pasta ?? NovaPasta();
             Directory.SetCurrentDirectory(Pasta);
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Form = new MainForm();
@@ -41,6 +44,11 @@ namespace SerialURP_CP.Tests {
 
         public object Chama(string metodo, params object[] argumentos) {
             return typeof(MainForm).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, argumentos);
+        }
+
+        // Clicks a control the way a user does (a check box changes state first).
+        public void Clica(string controle) {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Campo<Control>(controle), new object[] { EventArgs.Empty });
         }
 
         // Types the text into a box and presses Enter, as a user does.
