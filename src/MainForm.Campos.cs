@@ -1,4 +1,3 @@
-using System;
 using Serial_com;
 
 namespace Microsoft.Samples.SerialTest {

@@ -38,10 +38,6 @@ namespace SerialURP_CP.Tests {
             return (T)typeof(MainForm).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
-        public void Define(string nome, object valor) {
-            typeof(MainForm).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, valor);
-        }
-
         public object Chama(string metodo, params object[] argumentos) {
             return typeof(MainForm).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, argumentos);
         }
