@@ -112,12 +112,14 @@ namespace Serial_com {
             int tamanho = recebidos;
             recebidos = 0;
 
-            if (tamanho_resposta == 0 || tamanho != tamanho_resposta) return;
+            if (tamanho != tamanho_resposta) return;
             if (calcula_crc(quadro, tamanho - 2) != (quadro[tamanho - 2] | (quadro[tamanho - 1] << 8))) return;
             if (quadro[0] != pedido[0] || quadro[1] != pedido[1]) return;
-            for (int i = 2; i < 6; i++)
-                if (pedido[1] == 0x06 && quadro[i] != pedido[i]) return;
-            if (pedido[1] != 0x06 && quadro[2] != tamanho - 5) return;
+            if (pedido[1] == 0x06) {
+                for (int i = 2; i < 6; i++)
+                    if (quadro[i] != pedido[i]) return;
+            }
+            else if (quadro[2] != tamanho - 5) return;
 
             Array.Copy(quadro, receiveBuffer, tamanho);
             tamanho_resposta = 0;
