@@ -462,9 +462,9 @@ private void divide_multiplicador()
             for (i = 0; i < 71; i++)
             {
                 indice = i * 2;
-                // The search stops at the first entry equal to or above the remaining seconds. It
-                // then steps back one entry, to the last boundary already passed.
-                if ((SEGUNDOS_POR_ANO[indice + 1] == altera_alto && SEGUNDOS_POR_ANO[indice] >= altera) || SEGUNDOS_POR_ANO[indice + 1] > altera_alto)
+                // The search stops at the first entry above the remaining seconds. It then steps
+                // back one entry, to the last boundary already reached.
+                if ((SEGUNDOS_POR_ANO[indice + 1] == altera_alto && SEGUNDOS_POR_ANO[indice] > altera) || SEGUNDOS_POR_ANO[indice + 1] > altera_alto)
                 {
                     // Stepping back assumes the first table entry is never above the remaining
                     // seconds. If it were, i would wrap to 255 on the byte and the index would
@@ -499,7 +499,7 @@ private void divide_multiplicador()
                 for (i = 0; i < 13; i++)
                 {
                     indice = i * 2;
-                    if ((SEG_NO_ANO_BIS[indice + 1] == altera_alto && SEG_NO_ANO_BIS[indice] >= altera) || SEG_NO_ANO_BIS[indice + 1] > altera_alto)
+                    if ((SEG_NO_ANO_BIS[indice + 1] == altera_alto && SEG_NO_ANO_BIS[indice] > altera) || SEG_NO_ANO_BIS[indice + 1] > altera_alto)
                     {
                         i--;
                         indice = i * 2;
@@ -525,7 +525,7 @@ private void divide_multiplicador()
                 for (i = 0; i < 13; i++)
                 {
                     indice = i * 2;
-                    if ((SEG_NO_ANO[indice + 1] == altera_alto && SEG_NO_ANO[indice] >= altera) || SEG_NO_ANO[indice + 1] > altera_alto)
+                    if ((SEG_NO_ANO[indice + 1] == altera_alto && SEG_NO_ANO[indice] > altera) || SEG_NO_ANO[indice + 1] > altera_alto)
                     {
                         i--;
                         indice = i * 2;
@@ -548,7 +548,7 @@ private void divide_multiplicador()
             for (i = 0; i < 32; i++)
             {
                 indice = i * 2;
-                if ((SEG_NO_DIA[indice + 1] == altera_alto && SEG_NO_DIA[indice] >= altera) || SEG_NO_DIA[indice + 1] > altera_alto)
+                if ((SEG_NO_DIA[indice + 1] == altera_alto && SEG_NO_DIA[indice] > altera) || SEG_NO_DIA[indice + 1] > altera_alto)
                 {
                     i--;
                     indice = i * 2;
@@ -570,7 +570,7 @@ private void divide_multiplicador()
             for (i = 0; i < 25; i++)
             {
                 indice = i * 2;
-                if ((SEG_NA_HORA[indice + 1] == altera_alto && SEG_NA_HORA[indice] >= altera) || SEG_NA_HORA[indice + 1] > altera_alto)
+                if ((SEG_NA_HORA[indice + 1] == altera_alto && SEG_NA_HORA[indice] > altera) || SEG_NA_HORA[indice + 1] > altera_alto)
                 {
                     i--;
                     indice = i * 2;

@@ -403,7 +403,8 @@ namespace Microsoft.Samples.SerialTest
             if ((modbus == null || !modbus.IsOpen))
             {
                 // If the port is closed, this opens it and queues the type and version read. If
-                // the port is already open, the same action closes it instead.
+                // the port is already open, the same action closes it instead and drops what was
+                // pending.
                 this.Cursor = Cursors.WaitCursor;
 
                 try
@@ -422,23 +423,46 @@ namespace Microsoft.Samples.SerialTest
                 catch (System.IO.IOException)
                 {
                     this.Cursor = Cursors.Arrow;
-
+                    falha_na_porta();
                 }
                 catch (System.ObjectDisposedException)
                 {
                     this.Cursor = Cursors.Arrow;
-
+                    falha_na_porta();
                 }
                 catch (System.TimeoutException)
                 {
                     this.Cursor = Cursors.Arrow;
                     //Error communicating with the device.
+                    falha_na_porta();
                 }
             }
             else
             {
-              desconectar();
+              cancela_pedidos();
             }
+        }
+
+        /// <summary>
+        /// A port that does not open ends what was waiting for it, and the status says so.
+        /// </summary>
+        private void falha_na_porta()
+        {
+            cancela_pedidos();
+            textBox11.Text = "Serial COM ou Endereço na rede selecionados não respondem";
+        }
+
+        /// <summary>
+        /// Drops the read or write that was waiting for the link, stops the cyclic reading and
+        /// closes the link, so the next button runs only its own operation.
+        /// </summary>
+        private void cancela_pedidos()
+        {
+            LendoProgEnable = false;
+            write_prog1 = false;
+            medidas_pre_leitura_config = false;
+            checkBox_ciclico_6104_7104.CheckState = CheckState.Unchecked;
+            desconectar();
         }
 
         private void ler_tipo_versao()
@@ -1046,52 +1070,55 @@ namespace Microsoft.Samples.SerialTest
                 // Reads the same 42-byte layout that gravar_arquivo_config_void writes.
                 myFile = new FileStream(OpenFileDialog1.FileName, FileMode.Open, FileAccess.ReadWrite);
                 myBR = new BinaryReader(myFile);
-
-                indice_do_atributo = 3;
-                tipo_versao[indice_do_atributo] = myBR.ReadByte();
-                tipo_versao[indice_do_atributo + 1] = myBR.ReadByte();
-
-                indice_do_atributo = 5;
-
-                tipo_versao[indice_do_atributo] = myBR.ReadByte(); //versão é diferente no programa e arquivo.
-                tipo_versao[indice_do_atributo + 1] = myBR.ReadByte();
-
-                atualiza_box_tipo_versao();
-
-                Arquivo_Versao_text[0] = myBR.ReadByte();
-                Arquivo_Versao_text[1] = myBR.ReadByte();
-                Arquivo_Versao_text[2] = myBR.ReadByte();
-                Arquivo_Versao_text[3] = myBR.ReadByte();
-                Arquivo_Versao_text[4] = myBR.ReadByte();
-                Arquivo_Versao_text[5] = myBR.ReadByte();
-                Arquivo_Versao_text[6] = myBR.ReadByte();
-                Arquivo_Versao_text[7] = myBR.ReadByte();
-                Arquivo_Versao_text[8] = myBR.ReadByte();
-
-
-
-                if (tipo_float_6104_7104_1A==77)// modelo para selecão do combo box
+                // The file is closed even when it is shorter than 42 bytes and a read throws.
+                try
                 {
-                    seleciona_1A_5A = 0;
-                    comboBox4.Text = "URPX104-1A";
-                }
-                else
-                    if (tipo_float_6104_7104_5A ==13)// modelo para selecão do combo box
+                    indice_do_atributo = 3;
+                    tipo_versao[indice_do_atributo] = myBR.ReadByte();
+                    tipo_versao[indice_do_atributo + 1] = myBR.ReadByte();
+
+                    indice_do_atributo = 5;
+
+                    tipo_versao[indice_do_atributo] = myBR.ReadByte(); //versão é diferente no programa e arquivo.
+                    tipo_versao[indice_do_atributo + 1] = myBR.ReadByte();
+
+                    atualiza_box_tipo_versao();
+
+                    Arquivo_Versao_text[0] = myBR.ReadByte();
+                    Arquivo_Versao_text[1] = myBR.ReadByte();
+                    Arquivo_Versao_text[2] = myBR.ReadByte();
+                    Arquivo_Versao_text[3] = myBR.ReadByte();
+                    Arquivo_Versao_text[4] = myBR.ReadByte();
+                    Arquivo_Versao_text[5] = myBR.ReadByte();
+                    Arquivo_Versao_text[6] = myBR.ReadByte();
+                    Arquivo_Versao_text[7] = myBR.ReadByte();
+                    Arquivo_Versao_text[8] = myBR.ReadByte();
+
+
+
+                    if (tipo_float_6104_7104_1A==77)// modelo para selecão do combo box
                     {
-                        seleciona_1A_5A = 5;
-                        comboBox4.Text = "URPX104-5A";
+                        seleciona_1A_5A = 0;
+                        comboBox4.Text = "URPX104-1A";
                     }
+                    else
+                        if (tipo_float_6104_7104_5A ==13)// modelo para selecão do combo box
+                        {
+                            seleciona_1A_5A = 5;
+                            comboBox4.Text = "URPX104-5A";
+                        }
 
 
 
-                //card ou prog arq.
-                for (i = 0; i < 29; i++)
-                   programacao_reg[i] = myBR.ReadByte();
-
-
-
-                myBR.Close();  //fecho o arquivo
-                myFile.Close();
+                    //card ou prog arq.
+                    for (i = 0; i < 29; i++)
+                       programacao_reg[i] = myBR.ReadByte();
+                }
+                finally
+                {
+                    myBR.Close();  //fecho o arquivo
+                    myFile.Close();
+                }
 
                 // Marks the configuration as coming from a file, which allows it to be written to
                 // the relay and stops the factory defaults being loaded over it.

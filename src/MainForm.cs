@@ -63,9 +63,9 @@ namespace Microsoft.Samples.SerialTest {
             button_tx.Image = SerialURP_CP.Properties.Resources.circulo_branco;
             button_rx.Image = SerialURP_CP.Properties.Resources.circulo_branco;
 
-            // The UI is restored even when the port is already closed. The status text and the
-            // closing of the connection happen only while the port is still open.
-            if(modbus.IsOpen){ 
+            // The UI is restored even when the port is already closed or never opened. The status
+            // text and the closing of the connection happen only while the port is still open.
+            if(modbus != null && modbus.IsOpen){ 
                 textBox11.Text = "Aguardando comando";
                 Cursor.Current = Cursors.WaitCursor;
                 CloseConnection();
@@ -892,9 +892,10 @@ namespace Microsoft.Samples.SerialTest {
                 programacao_reg[ptr_buffer] = (byte)(temp_double);
                 // Fractions of 0.5 and above get one extra step added before truncation, so the
                 // stored value rounds up rather than staying below the entry. Example: 2.7 gives
-                // 0.7*256 + 1 = 180.2, stored as 180, which decodes to 2.703.
+                // 0.7*256 + 1 = 180.2, stored as 180, which decodes to 2.703. A fraction that would
+                // pass the last step, such as 3.999, keeps 255 and decodes to 3.996.
                 if ((temp_double % 1) >= 0.5) {
-                    programacao_reg[ptr_buffer + 1] = (byte)((temp_double % 1) * 256 + 1);
+                    programacao_reg[ptr_buffer + 1] = (byte)Math.Min((temp_double % 1) * 256 + 1, 255);
                     temp_float = programacao_reg[ptr_buffer] + programacao_reg[ptr_buffer + 1] / 256F;
                     convert_data_to_string1(temp_float);
                 }
@@ -919,7 +920,7 @@ namespace Microsoft.Samples.SerialTest {
             if (temp_float - temp_double > 0.001 || temp_double - temp_float > 0.001) {
                 programacao_reg[ptr_buffer] = (byte)(temp_double);
                 if ((temp_double % 1) >= 0.5) {
-                    programacao_reg[ptr_buffer + 1] = (byte)((temp_double % 1) * 256 + 1);
+                    programacao_reg[ptr_buffer + 1] = (byte)Math.Min((temp_double % 1) * 256 + 1, 255);
                     temp_float = programacao_reg[ptr_buffer] + programacao_reg[ptr_buffer + 1] / 256F;
                     convert_data_to_string2(temp_float);
                 }
@@ -963,9 +964,9 @@ namespace Microsoft.Samples.SerialTest {
                 // The high byte is the value times 64, because 16384 / 256 = 64. Example: 0.5
                 // gives 32 = 0x20.
                 programacao_reg[ptr_buffer] = (byte)(temp_double * 64);
-                // The low byte is the fraction times 16384 plus one, cast to a byte. Only its
-                // lowest 8 bits are kept, so the +1 acts as a round-up step.
-                programacao_reg[ptr_buffer + 1] = (byte)((temp_double % 1) * 16384 + 1);
+                // The low byte is the fraction times 16384 plus one, cut to a whole number. Only
+                // its lowest 8 bits are kept, so the +1 acts as a round-up step.
+                programacao_reg[ptr_buffer + 1] = (byte)((int)((temp_double % 1) * 16384 + 1) % 256);
                 temp_float = (float)(programacao_reg[ptr_buffer] * 256) + (float)programacao_reg[ptr_buffer + 1];
                 temp_float = temp_float / 16384;
                 convert_data_to_string1(temp_float);
@@ -984,7 +985,7 @@ namespace Microsoft.Samples.SerialTest {
             convert_data_to_string1(temp_float);
             // The value is stored big-endian: low byte second, high byte first. Example: 1000
             // gives 0x03, 0xE8.
-            programacao_reg[ptr_buffer + 1] = (byte)(temp_double);
+            programacao_reg[ptr_buffer + 1] = (byte)((int)temp_double % 256);
             programacao_reg[ptr_buffer] = (byte)(temp_double / 256);
         }
 

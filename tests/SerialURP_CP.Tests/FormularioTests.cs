@@ -106,6 +106,9 @@ namespace SerialURP_CP.Tests {
                 byte[] reg = j.Campo<byte[]>("programacao_reg");
                 Assert.Equal(new byte[] { 12, 129 }, new[] { reg[3], reg[4] });
                 Assert.Equal("12.504", j.Campo<MaskedTextBox>("maskedTextBox_reg051").Text);
+                // A fraction past the last step of the byte keeps that step.
+                j.Entra("maskedTextBox_reg051", "12.999");
+                Assert.Equal(new byte[] { 12, 255 }, new[] { reg[3], reg[4] });
             }
         }
 

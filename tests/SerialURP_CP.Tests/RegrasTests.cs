@@ -1,5 +1,7 @@
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Samples.SerialTest;
 using Xunit;
 
 namespace SerialURP_CP.Tests {
@@ -53,6 +55,16 @@ namespace SerialURP_CP.Tests {
                 j.Entra("maskedTextBox_reg054", "20.55");
                 Assert.Equal(new byte[] { 10, 64 }, new[] { reg[9], reg[10] });
                 Assert.Equal("20.5", j.Campo<MaskedTextBox>("maskedTextBox_reg054").Text);
+            }
+        }
+
+        [Fact]
+        public void Tempo_exatamente_na_virada_do_dia_da_o_dia_seguinte_a_zero_hora() {
+            using (Janela j = new Janela()) {
+                // 2000-01-02 00:00:00.567 in milliseconds since 1970; the year table starts at 2000.
+                typeof(MainForm).GetField("time_tic_dnp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(j.Form, (946684800L + 86400) * 1000 + 567);
+                j.Chama("TIME_DNP_PARA_BCD");
+                Assert.Equal(new byte[] { 0, 1, 2, 0, 0, 0, 5, 6, 7 }, j.Campo<byte[]>("buffer_rel"));
             }
         }
 

@@ -139,6 +139,38 @@ namespace SerialURP_CP.Tests {
         }
 
         [Fact]
+        public void Porta_que_nao_abre_ou_leitura_sem_resposta_fechada_nao_deixam_pedido_para_o_proximo_botao() {
+            string pasta = Janela.NovaPasta();
+            Janela j;
+            using (new Linha(pasta, false)) j = Inicia(pasta);
+            using (j) {
+                // The port listed at the start is gone: the read says so and leaves the buttons on.
+                j.Entra("maskedTextBox_reg051", "40");
+                j.Entra("maskedTextBox_reg051", "12.5");
+                j.Campo<Button>("ler_config_icone").PerformClick();
+                Assert.Equal("Serial COM ou Endereço na rede selecionados não respondem", j.Campo<TextBox>("textBox11").Text);
+                Assert.True(j.Campo<Button>("ler_config_icone").Enabled);
+
+                using (Linha linha = new Linha(Janela.NovaPasta())) {
+                    // A read that no relay answers, closed by the measurements button.
+                    j.Valida("maskedTextBox_endereco_rede", "5");
+                    j.Campo<Button>("ler_config_icone").PerformClick();
+                    j.Espera(1000);
+                    MostraMedicoes(j);
+                    j.Campo<Button>("button_ler_medidas_sinalizacoes_6104_7104").PerformClick();
+                    Assert.True(j.Espera(2000, () => Fechada(j)));
+
+                    // The write that follows writes, with no read in its place.
+                    j.Valida("maskedTextBox_endereco_rede", "1");
+                    j.Campo<TabControl>("tabControl_URPE_6104_7104").SelectedTab = j.Campo<TabPage>("tabPage_configuracoes_6104_7104");
+                    j.Campo<Button>("carregar_config_icone").PerformClick();
+                    Assert.True(j.Espera(20000, () => Fechada(j) && j.Campo<Button>("carregar_config_icone").Enabled));
+                    Assert.Equal(0x0C81, linha.Registro(0));
+                }
+            }
+        }
+
+        [Fact]
         public void Endereco_sem_resposta_reenvia_sem_travar_e_o_mesmo_botao_fecha_a_ligacao() {
             string pasta = Janela.NovaPasta();
             using (Linha linha = new Linha(pasta))
