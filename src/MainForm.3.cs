@@ -436,6 +436,16 @@ namespace Microsoft.Samples.SerialTest
                     //Error communicating with the device.
                     falha_na_porta();
                 }
+                catch (System.UnauthorizedAccessException)
+                {
+                    this.Cursor = Cursors.Arrow;
+                    falha_na_porta();
+                }
+                catch (System.ArgumentException)
+                {
+                    this.Cursor = Cursors.Arrow;
+                    falha_na_porta();
+                }
             }
             else
             {
@@ -596,6 +606,9 @@ namespace Microsoft.Samples.SerialTest
 
         private void ler_prog_click1()
         {
+            // Before any link was opened there is nothing to read again.
+            if (modbus == null)
+                return;
             // Only sets the start register to 0 and does not enable the timer. The caller's timer
             // cycle sends the next request.
             modbus.receiveBuffer[0] = 0x5A;

@@ -127,6 +127,8 @@ namespace SerialURP_CP.Tests {
             string pasta = Janela.NovaPasta();
             using (Linha linha = new Linha(pasta))
             using (Janela j = Inicia(pasta)) {
+                // Before any link it does nothing.
+                j.Campo<ToolStripButton>("toolStripButton4").PerformClick();
                 TextBox ia = IniciaCiclo(j);
 
                 linha.Muda("registro", 0, 0x0700);
