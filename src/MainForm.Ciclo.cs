@@ -176,14 +176,14 @@ private void divide_multiplicador()
 
                 case 6:
                     {
-                        byte teste1;
+                        byte valor_bcd;
 
                         // The byte is packed BCD, with the high nibble as tens and the low nibble
                         // as units. 0x45 gives 45.
-                        teste1 = (byte)((programacao_reg[registro_atributo[indice_do_atributo + 2]] >> 4) * 10);
-                        teste1 += (byte)(programacao_reg[registro_atributo[indice_do_atributo + 2]] & 0x0F);
+                        valor_bcd = (byte)((programacao_reg[registro_atributo[indice_do_atributo + 2]] >> 4) * 10);
+                        valor_bcd += (byte)(programacao_reg[registro_atributo[indice_do_atributo + 2]] & 0x0F);
 
-                        temp_float = teste1;
+                        temp_float = valor_bcd;
                         convert_data_to_string1(temp_float);
                     }
                     break;
@@ -281,7 +281,7 @@ private void divide_multiplicador()
                     {
                         // Format 16 starts afresh from the register value, so the RTC multiplier
                         // set above is overwritten. It is scaled by 1/64 and then by
-                        // temp_multiplier.
+                        // temp_multiplicador.
                         temp_float = (float)(medidas_reg_6104[medidas_atributo_6104[indice_do_atributo+2]] + (float)(medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1] / (float)256.0));
                         temp_float /= (float)64.0;
                         temp_float *= temp_multiplicador;
@@ -368,7 +368,7 @@ private void divide_multiplicador()
         }
 
 
-        private void comboBox_seciona_com_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void comboBox_seleciona_com_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             portname_string = comboBox_seleciona_com.Text;
         }

@@ -253,7 +253,7 @@ namespace Microsoft.Samples.SerialTest {
             this.button_ler_arquivo_icone.TabIndex = 7;
             this.button_ler_arquivo_icone.Text = "Abrir arquivo";
             this.button_ler_arquivo_icone.UseVisualStyleBackColor = true;
-            this.button_ler_arquivo_icone.Click += new System.EventHandler(this.button_ler_arquivo__config_icone_Click);
+            this.button_ler_arquivo_icone.Click += new System.EventHandler(this.button_ler_arquivo_config_icone_Click);
             // 
             // pictureBox8
             // 
@@ -289,7 +289,7 @@ namespace Microsoft.Samples.SerialTest {
             this.comboBox_seleciona_com.Name = "comboBox_seleciona_com";
             this.comboBox_seleciona_com.Size = new System.Drawing.Size(143, 21);
             this.comboBox_seleciona_com.TabIndex = 11;
-            this.comboBox_seleciona_com.SelectedIndexChanged += new System.EventHandler(this.comboBox_seciona_com_SelectedIndexChanged);
+            this.comboBox_seleciona_com.SelectedIndexChanged += new System.EventHandler(this.comboBox_seleciona_com_SelectedIndexChanged);
             // 
             // label_endereco_rede
             // 

@@ -592,7 +592,7 @@ namespace Microsoft.Samples.SerialTest
 
 
 
-        #region ler configuração won icone
+        #region ler configuração win icone
 
         /// <summary>
         /// Reading begins with a type and version read, and update_tipo_versao then continues with
@@ -829,7 +829,7 @@ namespace Microsoft.Samples.SerialTest
 
         #endregion
 
-        #region Carregar programas programas win Icone
+        #region Carregar programas win Icone
 
         /// <summary>
         /// Writing begins with a type and version read, and update_tipo_versao then starts the
@@ -1058,7 +1058,7 @@ namespace Microsoft.Samples.SerialTest
         #endregion
 
         #region ler arquivo win icone
-        private void button_ler_arquivo__config_icone_Click(object sender, System.EventArgs e)
+        private void button_ler_arquivo_config_icone_Click(object sender, System.EventArgs e)
         {
             ler_arquivo_config_void();
         }
