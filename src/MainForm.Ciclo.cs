@@ -10,12 +10,12 @@ namespace Microsoft.Samples.SerialTest
 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-/// <summary>
-/// Divides temp_double by the multiplier chosen for the current attribute: rtc_float for an RTC
-/// entry, or 1 when the entry has no multiplier. For any other multiplier code, temp_float keeps
-/// whatever value it last held.
-/// </summary>
-private void divide_multiplicador()
+        /// <summary>
+        /// Divides temp_double by the multiplier chosen for the current attribute: rtc_float for an RTC
+        /// entry, or 1 when the entry has no multiplier. For any other multiplier code, temp_float keeps
+        /// whatever value it last held.
+        /// </summary>
+        private void divide_multiplicador()
         {
             if (registro_atributo[indice_do_atributo + 4] == RTC_INDICE_6104)
                 temp_float = rtc_float;
