@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Drawing;
 using System.IO.Ports;	
 using System.IO;
 
@@ -49,8 +48,8 @@ namespace Microsoft.Samples.SerialTest
                     {
                         // The two bytes form a big-endian 16-bit integer with 7 fractional bits.
                         // Bytes 0x01 0x00 give 256 / 128 = 2.0 times the multiplier.
-                        temp_float *= (float)((programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + (programacao_reg[registro_atributo[indice_do_atributo + 2] + 1]));
-                        temp_float /= (float)128.0;
+                        temp_float *= (programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1];
+                        temp_float /= 128F;
 
                         convert_data_to_string2(temp_float);
                     }
@@ -60,7 +59,7 @@ namespace Microsoft.Samples.SerialTest
                     {
                         // The high byte is the integer part and the low byte is a 1/256 fraction.
                         // Bytes 0x02 0x80 give 2.5 times the multiplier.
-                        temp_float *= (float)(programacao_reg[registro_atributo[indice_do_atributo + 2]] + (float)(programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / (float)256.0));
+                        temp_float *= programacao_reg[registro_atributo[indice_do_atributo + 2]] + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / 256F;
 
                         convert_data_to_string1(temp_float);
                     }
@@ -68,7 +67,7 @@ namespace Microsoft.Samples.SerialTest
 
                 case 18:
                     {
-                        temp_float *= (float)(programacao_reg[registro_atributo[indice_do_atributo + 2]] + (float)(programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / (float)256.0));
+                        temp_float *= programacao_reg[registro_atributo[indice_do_atributo + 2]] + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / 256F;
 
                         convert_data_to_string2(temp_float);
                     }
@@ -76,7 +75,7 @@ namespace Microsoft.Samples.SerialTest
 
                 case 19:
                     {
-                        temp_float *= (float)(programacao_reg[registro_atributo[indice_do_atributo + 2]] + (float)(programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / (float)256.0));
+                        temp_float *= programacao_reg[registro_atributo[indice_do_atributo + 2]] + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / 256F;
 
                         convert_data_to_string2(temp_float);
                     }
@@ -84,7 +83,7 @@ namespace Microsoft.Samples.SerialTest
 
                 case 4:
                     {
-                        temp_float *= (float)(programacao_reg[registro_atributo[indice_do_atributo + 2]] + (float)(programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / (float)256.0));
+                        temp_float *= programacao_reg[registro_atributo[indice_do_atributo + 2]] + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / 256F;
 
                         // The "off" test compares the already scaled value against the sentinel.
                         // The sentinel must therefore be stored in scaled units.
@@ -97,10 +96,10 @@ namespace Microsoft.Samples.SerialTest
 
                 case 12:
                     {
-                        temp_float *= (float)((programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + (programacao_reg[registro_atributo[indice_do_atributo + 2] + 1]));
+                        temp_float *= (programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1];
                         // The two bytes form a 16-bit value with 14 fractional bits. 0x40 0x00
                         // gives 1.0 times the multiplier.
-                        temp_float /= (float)16384.0;
+                        temp_float /= 16384F;
 
                         convert_data_to_string2(temp_float);
                     }
@@ -127,14 +126,14 @@ namespace Microsoft.Samples.SerialTest
 
                 case 1:
                     {
-                        temp_float = (float)((programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + (programacao_reg[registro_atributo[indice_do_atributo + 2] + 1]));
+                        temp_float = (programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1];
                         convert_data_to_string1(temp_float);
                     }
                     break;
 
                 case 2:
                     {
-                        temp_float = (float)((programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + (programacao_reg[registro_atributo[indice_do_atributo + 2] + 1]));
+                        temp_float = (programacao_reg[registro_atributo[indice_do_atributo + 2]] * 256) + programacao_reg[registro_atributo[indice_do_atributo + 2] + 1];
 
                         if (temp_float == registro_atributo[indice_do_atributo + 1])
                             tmp_string = "off";
@@ -156,7 +155,7 @@ namespace Microsoft.Samples.SerialTest
                         // The value is doubled and its fraction dropped, giving whole units from
                         // half-unit steps. Only 339..359 and 0..30 are accepted; any other result
                         // is shown as "ERRO".
-                        temp_float = programacao_reg[registro_atributo[indice_do_atributo + 2]] + (programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / (float)256);
+                        temp_float = programacao_reg[registro_atributo[indice_do_atributo + 2]] + (programacao_reg[registro_atributo[indice_do_atributo + 2] + 1] / 256F);
                         temp_float *= 2.0F;
                         temp_float -= temp_float % 1.0F;
 
@@ -282,8 +281,8 @@ namespace Microsoft.Samples.SerialTest
                         // Format 16 starts afresh from the register value, so the RTC multiplier
                         // set above is overwritten. It is scaled by 1/64 and then by
                         // temp_multiplicador.
-                        temp_float = (float)(medidas_reg_6104[medidas_atributo_6104[indice_do_atributo+2]] + (float)(medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1] / (float)256.0));
-                        temp_float /= (float)64.0;
+                        temp_float = medidas_reg_6104[medidas_atributo_6104[indice_do_atributo+2]] + medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1] / 256F;
+                        temp_float /= 64F;
                         temp_float *= temp_multiplicador;
 
                         convert_data_to_string_medida(temp_float);
@@ -292,13 +291,13 @@ namespace Microsoft.Samples.SerialTest
 
                 case 15:
                     {
-                        temp_float *= (float)((medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1]));
+                        temp_float *= (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1];
                         // The fixed-point scale depends on seleciona_127_220. A value of 0 divides
                         // by 256, and any other value divides by 128, which doubles the reading.
                         if (seleciona_127_220 == 0)
-                            temp_float /= (float)256.0;
+                            temp_float /= 256F;
                         else
-                            temp_float /= (float)128.0;
+                            temp_float /= 128F;
 
                         convert_data_to_string_medida(temp_float);
                     }
@@ -306,8 +305,8 @@ namespace Microsoft.Samples.SerialTest
 
                 case 17:
                     {
-                        temp_float *= (float)((medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1]));
-                        temp_float /= (float)128.0;
+                        temp_float *= (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1];
+                        temp_float /= 128F;
 
                         convert_data_to_string0(temp_float);
                     }
@@ -315,7 +314,7 @@ namespace Microsoft.Samples.SerialTest
 
                 case 3:
                     {
-                        temp_float *= (float)(medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] + (float)(medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1] / (float)256.0));
+                        temp_float *= medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] + medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1] / 256F;
 
                         convert_data_to_string_medida(temp_float);
                     }
@@ -323,11 +322,11 @@ namespace Microsoft.Samples.SerialTest
 
                 case 14:
                     {
-                        temp_float *= (float)((medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1]));
+                        temp_float *= (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1];
                         // Formats 14 and 20 treat the 16-bit word as a fraction of 65536 and of
                         // 4096 respectively. 0x10 0x00 under format 20 gives 1.0 times the
                         // multiplier.
-                        temp_float /= (float)65536.0;
+                        temp_float /= 65536F;
 
                         convert_data_to_string_medida(temp_float);
                     }
@@ -335,8 +334,8 @@ namespace Microsoft.Samples.SerialTest
 
                 case 20:
                     {
-                        temp_float *= (float)((medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1]));
-                        temp_float /= (float)4096.0;
+                        temp_float *= (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1];
+                        temp_float /= 4096F;
 
                         convert_data_to_string_medida(temp_float);
                     }
@@ -344,7 +343,7 @@ namespace Microsoft.Samples.SerialTest
 
                 case 1:
                     {
-                        temp_float = (float)((medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1]));
+                        temp_float = (medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2]] * 256) + medidas_reg_6104[medidas_atributo_6104[indice_do_atributo + 2] + 1];
                         convert_data_to_string1(temp_float);
                     }
                     break;
@@ -478,7 +477,7 @@ namespace Microsoft.Samples.SerialTest
                     // subtracted.
                     if (altera < SEGUNDOS_POR_ANO[indice])
                     {
-                        altera = (int)((altera - SEGUNDOS_POR_ANO[indice]) & 0xFFFF);
+                        altera = (altera - SEGUNDOS_POR_ANO[indice]) & 0xFFFF;
                         altera_alto -= 1;
                     }
                     else
@@ -509,7 +508,7 @@ namespace Microsoft.Samples.SerialTest
 
                         if (altera < SEG_NO_ANO_BIS[indice])
                         {
-                            altera = (int)((altera - SEG_NO_ANO_BIS[indice]) & 0xFFFF);
+                            altera = (altera - SEG_NO_ANO_BIS[indice]) & 0xFFFF;
                             altera_alto -= 1;
                         }
                         else
@@ -533,7 +532,7 @@ namespace Microsoft.Samples.SerialTest
 
                         if (altera < SEG_NO_ANO[indice])
                         {
-                            altera = (int)((altera - SEG_NO_ANO[indice]) & 0xFFFF);
+                            altera = (altera - SEG_NO_ANO[indice]) & 0xFFFF;
                             altera_alto -= 1;
                         }
                         else
@@ -556,7 +555,7 @@ namespace Microsoft.Samples.SerialTest
 
                     if (altera < SEG_NO_DIA[indice])
                     {
-                        altera = (int)((altera - SEG_NO_DIA[indice]) & 0xFFFF);
+                        altera = (altera - SEG_NO_DIA[indice]) & 0xFFFF;
                         altera_alto -= 1;
                     }
                     else
@@ -578,7 +577,7 @@ namespace Microsoft.Samples.SerialTest
 
                     if (altera < SEG_NA_HORA[indice])
                     {
-                        altera = (int)((altera - SEG_NA_HORA[indice]) & 0xFFFF);
+                        altera = (altera - SEG_NA_HORA[indice]) & 0xFFFF;
                         altera_alto -= 1;
                     }
                     else
@@ -732,8 +731,8 @@ namespace Microsoft.Samples.SerialTest
                 }
                 else
                 {
-                    DirectoryInfo di = Directory.CreateDirectory(path_RELE);
-                    DirectoryInfo di2 = Directory.CreateDirectory(path_co_RELE);
+                    Directory.CreateDirectory(path_RELE);
+                    Directory.CreateDirectory(path_co_RELE);
                     criar_fabrica_cfg();
                 }
 
@@ -751,15 +750,8 @@ namespace Microsoft.Samples.SerialTest
             maskedTextBox_tentativas.ValidatingType = typeof(System.Decimal);
 
             // Get a list of serial port names.
-            ushort i;
             String[] ports = SerialPort.GetPortNames();
-            int nCom = ports.Length;
-            System.Object[] ObjectArray = new System.Object[1];
-            for (i = 0; i < nCom; i++)
-            {
-                ObjectArray[0] = ports[i];
-                comboBox_seleciona_com.Items.AddRange(ObjectArray);               
-            }
+            comboBox_seleciona_com.Items.AddRange(ports);
             // This selects the last port in the list. If no serial ports are found the index is
             // -1, which leaves the combo box with no selection.
             comboBox_seleciona_com.SelectedIndex = ports.Length - 1;
@@ -798,17 +790,17 @@ namespace Microsoft.Samples.SerialTest
             maskedTextBox_reg063.ValidatingType = typeof(System.Decimal);
             maskedTextBox_reg063.TypeValidationCompleted += new TypeValidationEventHandler(maskedTextBox_reg063_TypeValidationCompleted);
 
-            button_tx.Image = (Bitmap)Resources.circulo_branco;
-            button_rx.Image = (Bitmap)Resources.circulo_branco;
+            button_tx.Image = Resources.circulo_branco;
+            button_rx.Image = Resources.circulo_branco;
 
-            button_coil20_6104.Image = (Bitmap)Resources.quadrado_branco;
-            button_coil21_6104.Image = (Bitmap)Resources.quadrado_branco;
-            button_coil22_6104.Image = (Bitmap)Resources.quadrado_branco;
-            button_coil23_6104.Image = (Bitmap)Resources.quadrado_branco;
-            button_coil24_6104.Image = (Bitmap)Resources.quadrado_branco;
-            button_coil25_6104.Image = (Bitmap)Resources.quadrado_branco;
-            button_coil26_6104.Image = (Bitmap)Resources.quadrado_branco;
-            button_coil27_6104.Image = (Bitmap)Resources.quadrado_branco;
+            button_coil20_6104.Image = Resources.quadrado_branco;
+            button_coil21_6104.Image = Resources.quadrado_branco;
+            button_coil22_6104.Image = Resources.quadrado_branco;
+            button_coil23_6104.Image = Resources.quadrado_branco;
+            button_coil24_6104.Image = Resources.quadrado_branco;
+            button_coil25_6104.Image = Resources.quadrado_branco;
+            button_coil26_6104.Image = Resources.quadrado_branco;
+            button_coil27_6104.Image = Resources.quadrado_branco;
 
         }
 
@@ -828,8 +820,8 @@ namespace Microsoft.Samples.SerialTest
 
                 if (modbus.receiveBuffer[0] == 165)
                 {
-                    button_tx.Image = (Bitmap)Resources.circulo_vermelho;
-                    button_rx.Image = (Bitmap)Resources.circulo_vermelho;
+                    button_tx.Image = Resources.circulo_vermelho;
+                    button_rx.Image = Resources.circulo_vermelho;
 
                     switch (modbus.receiveBuffer[1])
                     {
@@ -953,8 +945,8 @@ namespace Microsoft.Samples.SerialTest
                 }
                 else
                 {
-                    button_tx.Image = (Bitmap)Resources.circulo_branco;
-                    button_rx.Image = (Bitmap)Resources.circulo_branco;
+                    button_tx.Image = Resources.circulo_branco;
+                    button_rx.Image = Resources.circulo_branco;
 
                     // While no reply is marked, each tick resends the request that matches the
                     // current function and address. This acts as a retry at the timer_ciclico

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
@@ -21,7 +20,7 @@ namespace Microsoft.Samples.SerialTest
             byte cmd1 = 0x01;
             byte[] temp_data = new byte[6]; //estrutura do comando
 
-            iregister = Convert.ToInt32(24);
+            iregister = 24;
 
             // Splits the register number into the high and low bytes of the Modbus start address.
             // For example, 24 gives 0 and 24, and 300 would give 1 and 44.
@@ -51,7 +50,7 @@ namespace Microsoft.Samples.SerialTest
             byte cmd1 = 0x01;
             byte[] temp_data = new byte[6]; //estrutura do comando
 
-            iregister = Convert.ToInt32(25);
+            iregister = 25;
 
             register_high = (byte)(iregister / 256);
             register_low = (byte)(iregister % 256);
@@ -76,7 +75,7 @@ namespace Microsoft.Samples.SerialTest
             byte cmd1 = 0x01;
             byte[] temp_data = new byte[6]; //estrutura do comando
 
-            iregister = Convert.ToInt32(26);
+            iregister = 26;
 
             register_high = (byte)(iregister / 256);
             register_low = (byte)(iregister % 256);
@@ -101,7 +100,7 @@ namespace Microsoft.Samples.SerialTest
             byte cmd1 = 0x01;
             byte[] temp_data = new byte[6]; //estrutura do comando
 
-            iregister = Convert.ToInt32(27);
+            iregister = 27;
 
             register_high = (byte)(iregister / 256);
             register_low = (byte)(iregister % 256);
@@ -131,7 +130,7 @@ namespace Microsoft.Samples.SerialTest
             byte cmd1 = 0x03;
             byte[] temp_data = new byte[6]; //estrutura do comando
 
-            iregister = Convert.ToInt32(128);
+            iregister = 128;
 
             register_high = (byte)(iregister / 256);
             register_low = (byte)(iregister % 256);
@@ -160,7 +159,7 @@ namespace Microsoft.Samples.SerialTest
 
             // Starts at register 132 and reads 4 registers, continuing after the block read by
             // ler_medidas2.
-            iregister = Convert.ToInt32(132);
+            iregister = 132;
 
             register_high = (byte)(iregister / 256);
             register_low = (byte)(iregister % 256);
@@ -485,7 +484,7 @@ namespace Microsoft.Samples.SerialTest
             byte[] temp_data = new byte[6]; //estrutura do comando
 
             // Register 136 with a quantity of 2 reads the type and the version.
-            iregister = Convert.ToInt32(136);
+            iregister = 136;
 
             register_high = (byte)(iregister / 256);
             register_low = (byte)(iregister % 256);
@@ -558,7 +557,7 @@ namespace Microsoft.Samples.SerialTest
             indice_do_atributo = 3;
             // The type is little-endian, low byte first. For example, bytes 77 and 0 give 77 and
             // bytes 13 and 0 give 13. Only these two values are acted on below.
-            temp_float = (float)(tipo_versao[indice_do_atributo] + (tipo_versao[indice_do_atributo + 1] * 256));
+            temp_float = tipo_versao[indice_do_atributo] + (tipo_versao[indice_do_atributo + 1] * 256);
             tipo_float = temp_float;
             convert_data_to_string1(temp_float);
 
@@ -566,7 +565,7 @@ namespace Microsoft.Samples.SerialTest
             indice_do_atributo = 5;
             // The version is the whole part from byte 5 plus byte 6 read as two BCD digits over
             // 100. For example, bytes 3 and 0x25 give 3 + (2*10 + 5)/100 = 3.25, shown as "V3.25".
-            versao_float = (float)tipo_versao[indice_do_atributo] + (float)((tipo_versao[indice_do_atributo + 1] / 0x10 * 10 + (tipo_versao[indice_do_atributo + 1] % 0x10)) / (float)100);
+            versao_float = tipo_versao[indice_do_atributo] + (tipo_versao[indice_do_atributo + 1] / 0x10 * 10 + (tipo_versao[indice_do_atributo + 1] % 0x10)) / 100F;
 
             convert_data_to_string1(versao_float);
 

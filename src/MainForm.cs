@@ -421,7 +421,7 @@ namespace Microsoft.Samples.SerialTest {
             int indice_do_atributoA = 35;
             // The selected index itself is the byte written to the register. SelectedIndex of -1,
             // meaning nothing is selected, is skipped.
-            if (comboBox_reg055.SelectedIndex != -1) programacao_reg[(int)registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg055.SelectedIndex;
+            if (comboBox_reg055.SelectedIndex != -1) programacao_reg[registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg055.SelectedIndex;
         }
 
         private void comboBox_reg055_KeyDown(object sender, KeyEventArgs e) {
@@ -437,7 +437,7 @@ namespace Microsoft.Samples.SerialTest {
                 comboBox_reg056.SelectAll();
 
                 int indice_do_atributoA = 35;
-                if (comboBox_reg055.SelectedIndex != -1) programacao_reg[(int)registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg055.SelectedIndex;
+                if (comboBox_reg055.SelectedIndex != -1) programacao_reg[registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg055.SelectedIndex;
 
             }
             else comboBox_reg055.SelectedIndex = 1;
@@ -454,7 +454,7 @@ namespace Microsoft.Samples.SerialTest {
         private void comboBox_reg056_SelectedIndexChanged(object sender, EventArgs e) {
 
             int indice_do_atributoA = 42;
-            if (comboBox_reg056.SelectedIndex != -1) programacao_reg[(int)registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg056.SelectedIndex;
+            if (comboBox_reg056.SelectedIndex != -1) programacao_reg[registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg056.SelectedIndex;
         }
 
         private void comboBox_reg056_KeyDown(object sender, KeyEventArgs e) {
@@ -469,7 +469,7 @@ namespace Microsoft.Samples.SerialTest {
                 maskedTextBox_reg057.SelectAll();
 
                 int indice_do_atributoA = 42;
-                if (comboBox_reg056.SelectedIndex != -1) programacao_reg[(int)registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg056.SelectedIndex;
+                if (comboBox_reg056.SelectedIndex != -1) programacao_reg[registro_atributo[indice_do_atributoA + 2]] = (byte)comboBox_reg056.SelectedIndex;
 
             }
             else comboBox_reg056.SelectedIndex = 1;
@@ -813,7 +813,7 @@ namespace Microsoft.Samples.SerialTest {
             ptr_buffer = (byte)registro_atributo[indice_do_atributo + 2];
             // Format codes not listed here fall through to default, which leaves the buffer
             // unchanged but still refreshes the view.
-            switch ((Int32)registro_atributo[indice_do_atributo + 3]) {
+            switch (registro_atributo[indice_do_atributo + 3]) {
 
                 case 15: // 7.2
                     normaliza_valor_frac_7_2(ptr_buffer);
@@ -956,7 +956,7 @@ namespace Microsoft.Samples.SerialTest {
         private void normaliza_valor_frac_14(byte ptr_buffer) {
             // The 14 format is a big-endian 16-bit word scaled by 16384 = 2^14. Example: bytes
             // 0x20, 0x00 give 8192 / 16384 = 0.5.
-            temp_float = (float)(programacao_reg[ptr_buffer] * 256) + (float)programacao_reg[ptr_buffer + 1];
+            temp_float = (programacao_reg[ptr_buffer] * 256) + programacao_reg[ptr_buffer + 1];
             temp_float = temp_float / 16384;
             // This tolerance is far below one step of 1/16384, so nearly every entry is
             // re-encoded.
@@ -967,7 +967,7 @@ namespace Microsoft.Samples.SerialTest {
                 // The low byte is the fraction times 16384 plus one, cut to a whole number. Only
                 // its lowest 8 bits are kept, so the +1 acts as a round-up step.
                 programacao_reg[ptr_buffer + 1] = (byte)((int)((temp_double % 1) * 16384 + 1) % 256);
-                temp_float = (float)(programacao_reg[ptr_buffer] * 256) + (float)programacao_reg[ptr_buffer + 1];
+                temp_float = (programacao_reg[ptr_buffer] * 256) + programacao_reg[ptr_buffer + 1];
                 temp_float = temp_float / 16384;
                 convert_data_to_string1(temp_float);
             }
