@@ -902,7 +902,7 @@ namespace Microsoft.Samples.SerialTest
                 if (comboBox4.Text == "URPEx104-1A")
                 {
                     //arquivo padrao de fabrica  
-                    myFile = new FileStream(@"c:\Calvano\URPE_6104_7104\Config\padrao_fabrica_1A.rco", FileMode.Open, FileAccess.ReadWrite);
+                    myFile = new FileStream(path_config1_URPEx104, FileMode.Open, FileAccess.ReadWrite);
                     // File layout: 2 type bytes, 2 version bytes, 9 version-text bytes, then 29
                     // configuration bytes, 42 bytes in all. A shorter file makes ReadByte throw
                     // EndOfStreamException.
@@ -942,7 +942,7 @@ namespace Microsoft.Samples.SerialTest
                 if (comboBox4.Text == "URPEx104-5A")
                 {
                     //arquivo padrao de fabrica  
-                    myFile = new FileStream(@"c:\Calvano\URPE_6104_7104\Config\padrao_fabrica_5A.rco", FileMode.Open, FileAccess.ReadWrite);
+                    myFile = new FileStream(path_config2_URPEx104, FileMode.Open, FileAccess.ReadWrite);
                     myBR = new BinaryReader(myFile);
 
                     indice_do_atributo = 3;

@@ -280,7 +280,7 @@ namespace Microsoft.Samples.SerialTest {
 
             // On Enter, focus moves to the next field before the check runs, so an out-of-range
             // entry is replaced with "ERRO" after the user has already left the field.
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg052.Focus();
                 maskedTextBox_reg052.SelectAll();
                 maskedTextBox_reg051_Check();
@@ -321,7 +321,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg052_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg053.Focus();
                 maskedTextBox_reg053.SelectAll();
                 maskedTextBox_reg052_Check();
@@ -355,7 +355,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg053_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg054.Focus();
                 maskedTextBox_reg054.SelectAll();
                 maskedTextBox_reg053_Check();
@@ -389,7 +389,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg054_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 comboBox_reg055.Focus();
                 comboBox_reg055.SelectAll();
                 maskedTextBox_reg054_Check();
@@ -432,7 +432,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void comboBox_reg055_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 comboBox_reg056.Focus();
                 comboBox_reg056.SelectAll();
 
@@ -464,7 +464,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void comboBox_reg056_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg057.Focus();
                 maskedTextBox_reg057.SelectAll();
 
@@ -490,7 +490,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg057_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg058.Focus();
                 maskedTextBox_reg058.SelectAll();
                 maskedTextBox_reg057_Check();
@@ -523,7 +523,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg058_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg059.Focus();
                 maskedTextBox_reg059.SelectAll();
                 maskedTextBox_reg058_Check();
@@ -556,7 +556,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg059_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg060.Focus();
                 maskedTextBox_reg060.SelectAll();
                 maskedTextBox_reg059_Check();
@@ -589,7 +589,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg060_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg061.Focus();
                 maskedTextBox_reg061.SelectAll();
                 maskedTextBox_reg060_Check();
@@ -623,7 +623,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg061_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg062.Focus();
                 maskedTextBox_reg062.SelectAll();
                 maskedTextBox_reg061_Check();
@@ -656,7 +656,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg062_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 maskedTextBox_reg063.Focus();
                 maskedTextBox_reg063.SelectAll();
                 maskedTextBox_reg062_Check();
@@ -689,7 +689,7 @@ namespace Microsoft.Samples.SerialTest {
 
         private void maskedTextBox_reg063_KeyPress(object sender, KeyPressEventArgs e) {
 
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 // Enter on the last field wraps focus back to the first setting.
                 maskedTextBox_reg051.Focus();
                 maskedTextBox_reg051.SelectAll();
