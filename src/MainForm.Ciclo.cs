@@ -372,7 +372,7 @@ namespace Microsoft.Samples.SerialTest
             portname_string = comboBox_seleciona_com.Text;
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void toolStripButton_le_configuracao_Click(object sender, EventArgs e)
         {
             ler_prog_click1();
         }
@@ -396,12 +396,12 @@ namespace Microsoft.Samples.SerialTest
         {
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButton_abrir_arquivo_Click(object sender, EventArgs e)
         {
             ler_arquivo_config_void();
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void toolStripButton_gravar_arquivo_Click(object sender, EventArgs e)
         {
             gravar_arquivo_config_void();
         }
@@ -609,8 +609,8 @@ namespace Microsoft.Samples.SerialTest
         private void button_aceito_6104_Click(object sender, EventArgs e)
         {
             aceito = true;
-            textBox11.BackColor = System.Drawing.SystemColors.Window;
-            textBox11.Text = "Aguardando comando";
+            textBox_estado.BackColor = System.Drawing.SystemColors.Window;
+            textBox_estado.Text = "Aguardando comando";
             piscar = false;
 
             button_nao_aceito_6104.Visible = false;
@@ -670,20 +670,20 @@ namespace Microsoft.Samples.SerialTest
         private void MainForm_Load(object sender, EventArgs e)
         {
             //Carrega o termo de responsabilidade no formulário Aceite
-            richTextBox4.Text = termoRele;
-            textBox31.Text = textoTermo;
-            textBox27.Text = Produto_text + Versao_text;
-            textBox29.Text = Copyright_text;
+            richTextBox_termo.Text = termoRele;
+            textBox_titulo_termo.Text = textoTermo;
+            textBox_produto.Text = Produto_text + Versao_text;
+            textBox_copyright.Text = Copyright_text;
 
-            textBox1.Text = textorele;
+            textBox_rele.Text = textorele;
 
-            comboBox4.Text = "URPEx104-5A";
+            comboBox_modelo.Text = "URPEx104-5A";
 
             if (File.Exists("c:\\Calvano\\URPE_6104_7104\\URPE_6104_7104.ini"))
             {
                 aceito = true;
-                textBox11.Text = "Aguardando comando";
-                textBox11.BackColor = System.Drawing.SystemColors.Window;
+                textBox_estado.Text = "Aguardando comando";
+                textBox_estado.BackColor = System.Drawing.SystemColors.Window;
                 piscar = false;
                 button_nao_aceito_6104.Visible = false;
                 button_nao_aceito_6104.Enabled = false;
@@ -1042,7 +1042,7 @@ namespace Microsoft.Samples.SerialTest
         /// Measurements are read only after the type and version request, with
         /// medidas_pre_leitura_config marking that a measurement read follows.
         /// </summary>
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_ciclico_6104_7104_CheckedChanged(object sender, EventArgs e)
         {
             medidas_pre_leitura_config = true;
 

@@ -29,9 +29,9 @@ namespace Microsoft.Samples.SerialTest {
             this.gravarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.leToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_abrir_arquivo = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_gravar_arquivo = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_le_configuracao = new System.Windows.Forms.ToolStripButton();
             this.pictureBox5 = new System.Windows.Forms.PictureBox();
             this.ler_config_icone = new System.Windows.Forms.Button();
             this.pictureBox6 = new System.Windows.Forms.PictureBox();
@@ -52,15 +52,15 @@ namespace Microsoft.Samples.SerialTest {
             this.tabPage_termo_6104_7104 = new System.Windows.Forms.TabPage();
             this.tabPage_configuracoes_6104_7104 = new System.Windows.Forms.TabPage();
             this.tabPage_medicoes_6104_7104 = new System.Windows.Forms.TabPage();
-            this.textBox31 = new System.Windows.Forms.TextBox();
-            this.richTextBox4 = new System.Windows.Forms.RichTextBox();
-            this.textBox27 = new System.Windows.Forms.TextBox();
-            this.textBox29 = new System.Windows.Forms.TextBox();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox_titulo_termo = new System.Windows.Forms.TextBox();
+            this.richTextBox_termo = new System.Windows.Forms.RichTextBox();
+            this.textBox_produto = new System.Windows.Forms.TextBox();
+            this.textBox_copyright = new System.Windows.Forms.TextBox();
+            this.textBox_rele = new System.Windows.Forms.TextBox();
             this.button_aceito_6104 = new System.Windows.Forms.Button();
             this.button_nao_aceito_6104 = new System.Windows.Forms.Button();
             this.label_modelo = new System.Windows.Forms.Label();
-            this.comboBox4 = new System.Windows.Forms.ComboBox();
+            this.comboBox_modelo = new System.Windows.Forms.ComboBox();
             this.label_tipo = new System.Windows.Forms.Label();
             this.textBox_reg136_URPEX104 = new System.Windows.Forms.TextBox();
             this.label_versao = new System.Windows.Forms.Label();
@@ -119,10 +119,10 @@ namespace Microsoft.Samples.SerialTest {
             this.checkBox_ciclico_6104_7104 = new System.Windows.Forms.CheckBox();
             this.button_tx = new System.Windows.Forms.Button();
             this.button_rx = new System.Windows.Forms.Button();
-            this.textBox11 = new System.Windows.Forms.TextBox();
+            this.textBox_estado = new System.Windows.Forms.TextBox();
             this.buttonExit = new System.Windows.Forms.Button();
             this.timerMain = new System.Windows.Forms.Timer(this.components);
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer_piscar = new System.Windows.Forms.Timer(this.components);
             this.timer_watch_dog = new System.Windows.Forms.Timer(this.components);
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.menuStrip1.SuspendLayout();
@@ -172,37 +172,37 @@ namespace Microsoft.Samples.SerialTest {
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButton1,
-            this.toolStripButton2,
-            this.toolStripButton4});
+            this.toolStripButton_abrir_arquivo,
+            this.toolStripButton_gravar_arquivo,
+            this.toolStripButton_le_configuracao});
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(644, 25);
             this.toolStrip1.TabIndex = 1;
             // 
-            // toolStripButton1
+            // toolStripButton_abrir_arquivo
             // 
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(90, 22);
-            this.toolStripButton1.Text = "Abrir arquivo";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButton_abrir_arquivo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton_abrir_arquivo.Name = "toolStripButton_abrir_arquivo";
+            this.toolStripButton_abrir_arquivo.Size = new System.Drawing.Size(90, 22);
+            this.toolStripButton_abrir_arquivo.Text = "Abrir arquivo";
+            this.toolStripButton_abrir_arquivo.Click += new System.EventHandler(this.toolStripButton_abrir_arquivo_Click);
             // 
-            // toolStripButton2
+            // toolStripButton_gravar_arquivo
             // 
-            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(90, 22);
-            this.toolStripButton2.Text = "Gravar arquivo";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolStripButton_gravar_arquivo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton_gravar_arquivo.Name = "toolStripButton_gravar_arquivo";
+            this.toolStripButton_gravar_arquivo.Size = new System.Drawing.Size(90, 22);
+            this.toolStripButton_gravar_arquivo.Text = "Gravar arquivo";
+            this.toolStripButton_gravar_arquivo.Click += new System.EventHandler(this.toolStripButton_gravar_arquivo_Click);
             // 
-            // toolStripButton4
+            // toolStripButton_le_configuracao
             // 
-            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Size = new System.Drawing.Size(90, 22);
-            this.toolStripButton4.Text = "Lê configuração";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripButton_le_configuracao.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton_le_configuracao.Name = "toolStripButton_le_configuracao";
+            this.toolStripButton_le_configuracao.Size = new System.Drawing.Size(90, 22);
+            this.toolStripButton_le_configuracao.Text = "Lê configuração";
+            this.toolStripButton_le_configuracao.Click += new System.EventHandler(this.toolStripButton_le_configuracao_Click);
             // 
             // pictureBox5
             // 
@@ -356,11 +356,11 @@ namespace Microsoft.Samples.SerialTest {
             // 
             // tabPage_termo_6104_7104
             // 
-            this.tabPage_termo_6104_7104.Controls.Add(this.textBox31);
-            this.tabPage_termo_6104_7104.Controls.Add(this.richTextBox4);
-            this.tabPage_termo_6104_7104.Controls.Add(this.textBox27);
-            this.tabPage_termo_6104_7104.Controls.Add(this.textBox29);
-            this.tabPage_termo_6104_7104.Controls.Add(this.textBox1);
+            this.tabPage_termo_6104_7104.Controls.Add(this.textBox_titulo_termo);
+            this.tabPage_termo_6104_7104.Controls.Add(this.richTextBox_termo);
+            this.tabPage_termo_6104_7104.Controls.Add(this.textBox_produto);
+            this.tabPage_termo_6104_7104.Controls.Add(this.textBox_copyright);
+            this.tabPage_termo_6104_7104.Controls.Add(this.textBox_rele);
             this.tabPage_termo_6104_7104.Controls.Add(this.button_aceito_6104);
             this.tabPage_termo_6104_7104.Controls.Add(this.button_nao_aceito_6104);
             this.tabPage_termo_6104_7104.Location = new System.Drawing.Point(4, 22);
@@ -374,7 +374,7 @@ namespace Microsoft.Samples.SerialTest {
             // tabPage_configuracoes_6104_7104
             // 
             this.tabPage_configuracoes_6104_7104.Controls.Add(this.label_modelo);
-            this.tabPage_configuracoes_6104_7104.Controls.Add(this.comboBox4);
+            this.tabPage_configuracoes_6104_7104.Controls.Add(this.comboBox_modelo);
             this.tabPage_configuracoes_6104_7104.Controls.Add(this.label_tipo);
             this.tabPage_configuracoes_6104_7104.Controls.Add(this.textBox_reg136_URPEX104);
             this.tabPage_configuracoes_6104_7104.Controls.Add(this.label_versao);
@@ -449,46 +449,46 @@ namespace Microsoft.Samples.SerialTest {
             this.tabPage_medicoes_6104_7104.Text = "Medições";
             this.tabPage_medicoes_6104_7104.UseVisualStyleBackColor = true;
             // 
-            // textBox31
+            // textBox_titulo_termo
             // 
-            this.textBox31.Location = new System.Drawing.Point(6, 6);
-            this.textBox31.Name = "textBox31";
-            this.textBox31.ReadOnly = true;
-            this.textBox31.Size = new System.Drawing.Size(440, 20);
-            this.textBox31.TabIndex = 22;
+            this.textBox_titulo_termo.Location = new System.Drawing.Point(6, 6);
+            this.textBox_titulo_termo.Name = "textBox_titulo_termo";
+            this.textBox_titulo_termo.ReadOnly = true;
+            this.textBox_titulo_termo.Size = new System.Drawing.Size(440, 20);
+            this.textBox_titulo_termo.TabIndex = 22;
             // 
-            // richTextBox4
+            // richTextBox_termo
             // 
-            this.richTextBox4.Location = new System.Drawing.Point(6, 32);
-            this.richTextBox4.Name = "richTextBox4";
-            this.richTextBox4.ReadOnly = true;
-            this.richTextBox4.Size = new System.Drawing.Size(440, 200);
-            this.richTextBox4.TabIndex = 23;
-            this.richTextBox4.Text = "";
+            this.richTextBox_termo.Location = new System.Drawing.Point(6, 32);
+            this.richTextBox_termo.Name = "richTextBox_termo";
+            this.richTextBox_termo.ReadOnly = true;
+            this.richTextBox_termo.Size = new System.Drawing.Size(440, 200);
+            this.richTextBox_termo.TabIndex = 23;
+            this.richTextBox_termo.Text = "";
             // 
-            // textBox27
+            // textBox_produto
             // 
-            this.textBox27.Location = new System.Drawing.Point(6, 240);
-            this.textBox27.Name = "textBox27";
-            this.textBox27.ReadOnly = true;
-            this.textBox27.Size = new System.Drawing.Size(440, 20);
-            this.textBox27.TabIndex = 24;
+            this.textBox_produto.Location = new System.Drawing.Point(6, 240);
+            this.textBox_produto.Name = "textBox_produto";
+            this.textBox_produto.ReadOnly = true;
+            this.textBox_produto.Size = new System.Drawing.Size(440, 20);
+            this.textBox_produto.TabIndex = 24;
             // 
-            // textBox29
+            // textBox_copyright
             // 
-            this.textBox29.Location = new System.Drawing.Point(6, 266);
-            this.textBox29.Name = "textBox29";
-            this.textBox29.ReadOnly = true;
-            this.textBox29.Size = new System.Drawing.Size(440, 20);
-            this.textBox29.TabIndex = 25;
+            this.textBox_copyright.Location = new System.Drawing.Point(6, 266);
+            this.textBox_copyright.Name = "textBox_copyright";
+            this.textBox_copyright.ReadOnly = true;
+            this.textBox_copyright.Size = new System.Drawing.Size(440, 20);
+            this.textBox_copyright.TabIndex = 25;
             // 
-            // textBox1
+            // textBox_rele
             // 
-            this.textBox1.Location = new System.Drawing.Point(6, 292);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new System.Drawing.Size(440, 20);
-            this.textBox1.TabIndex = 26;
+            this.textBox_rele.Location = new System.Drawing.Point(6, 292);
+            this.textBox_rele.Name = "textBox_rele";
+            this.textBox_rele.ReadOnly = true;
+            this.textBox_rele.Size = new System.Drawing.Size(440, 20);
+            this.textBox_rele.TabIndex = 26;
             // 
             // button_aceito_6104
             // 
@@ -519,18 +519,18 @@ namespace Microsoft.Samples.SerialTest {
             this.label_modelo.TabIndex = 29;
             this.label_modelo.Text = "Modelo";
             // 
-            // comboBox4
+            // comboBox_modelo
             // 
-            this.comboBox4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox4.FormattingEnabled = true;
-            this.comboBox4.Items.AddRange(new object[] {
+            this.comboBox_modelo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_modelo.FormattingEnabled = true;
+            this.comboBox_modelo.Items.AddRange(new object[] {
             "URPEx104-1A",
             "URPEx104-5A"});
-            this.comboBox4.Location = new System.Drawing.Point(70, 8);
-            this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(120, 21);
-            this.comboBox4.TabIndex = 30;
-            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
+            this.comboBox_modelo.Location = new System.Drawing.Point(70, 8);
+            this.comboBox_modelo.Name = "comboBox_modelo";
+            this.comboBox_modelo.Size = new System.Drawing.Size(120, 21);
+            this.comboBox_modelo.TabIndex = 30;
+            this.comboBox_modelo.SelectedIndexChanged += new System.EventHandler(this.comboBox_modelo_SelectedIndexChanged);
             // 
             // label_tipo
             // 
@@ -1064,14 +1064,14 @@ namespace Microsoft.Samples.SerialTest {
             this.button_rx.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.button_rx.UseVisualStyleBackColor = true;
             // 
-            // textBox11
+            // textBox_estado
             // 
-            this.textBox11.Location = new System.Drawing.Point(150, 467);
-            this.textBox11.Name = "textBox11";
-            this.textBox11.ReadOnly = true;
-            this.textBox11.Size = new System.Drawing.Size(380, 20);
-            this.textBox11.TabIndex = 89;
-            this.textBox11.Text = "AGUARDANDO TERMO DE RESPONSABILIDADE";
+            this.textBox_estado.Location = new System.Drawing.Point(150, 467);
+            this.textBox_estado.Name = "textBox_estado";
+            this.textBox_estado.ReadOnly = true;
+            this.textBox_estado.Size = new System.Drawing.Size(380, 20);
+            this.textBox_estado.TabIndex = 89;
+            this.textBox_estado.Text = "AGUARDANDO TERMO DE RESPONSABILIDADE";
             // 
             // buttonExit
             // 
@@ -1088,11 +1088,11 @@ namespace Microsoft.Samples.SerialTest {
             this.timerMain.Interval = 250;
             this.timerMain.Tick += new System.EventHandler(this.timerMain_Tick);
             // 
-            // timer1
+            // timer_piscar
             // 
-            this.timer1.Enabled = true;
-            this.timer1.Interval = 500;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer_piscar.Enabled = true;
+            this.timer_piscar.Interval = 500;
+            this.timer_piscar.Tick += new System.EventHandler(this.timer_piscar_Tick);
             // 
             // timer_watch_dog
             // 
@@ -1106,7 +1106,7 @@ namespace Microsoft.Samples.SerialTest {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(644, 500);
             this.Controls.Add(this.buttonExit);
-            this.Controls.Add(this.textBox11);
+            this.Controls.Add(this.textBox_estado);
             this.Controls.Add(this.button_rx);
             this.Controls.Add(this.button_tx);
             this.Controls.Add(this.tabControl_URPE_6104_7104);
@@ -1160,9 +1160,9 @@ namespace Microsoft.Samples.SerialTest {
         private System.Windows.Forms.ToolStripMenuItem gravarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem leToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
-        private System.Windows.Forms.ToolStripButton toolStripButton4;
+        private System.Windows.Forms.ToolStripButton toolStripButton_abrir_arquivo;
+        private System.Windows.Forms.ToolStripButton toolStripButton_gravar_arquivo;
+        private System.Windows.Forms.ToolStripButton toolStripButton_le_configuracao;
         private System.Windows.Forms.PictureBox pictureBox5;
         private System.Windows.Forms.Button ler_config_icone;
         private System.Windows.Forms.PictureBox pictureBox6;
@@ -1183,15 +1183,15 @@ namespace Microsoft.Samples.SerialTest {
         private System.Windows.Forms.TabPage tabPage_termo_6104_7104;
         private System.Windows.Forms.TabPage tabPage_configuracoes_6104_7104;
         private System.Windows.Forms.TabPage tabPage_medicoes_6104_7104;
-        private System.Windows.Forms.TextBox textBox31;
-        private System.Windows.Forms.RichTextBox richTextBox4;
-        private System.Windows.Forms.TextBox textBox27;
-        private System.Windows.Forms.TextBox textBox29;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBox_titulo_termo;
+        private System.Windows.Forms.RichTextBox richTextBox_termo;
+        private System.Windows.Forms.TextBox textBox_produto;
+        private System.Windows.Forms.TextBox textBox_copyright;
+        private System.Windows.Forms.TextBox textBox_rele;
         private System.Windows.Forms.Button button_aceito_6104;
         private System.Windows.Forms.Button button_nao_aceito_6104;
         private System.Windows.Forms.Label label_modelo;
-        private System.Windows.Forms.ComboBox comboBox4;
+        private System.Windows.Forms.ComboBox comboBox_modelo;
         private System.Windows.Forms.Label label_tipo;
         private System.Windows.Forms.TextBox textBox_reg136_URPEX104;
         private System.Windows.Forms.Label label_versao;
@@ -1250,10 +1250,10 @@ namespace Microsoft.Samples.SerialTest {
         private System.Windows.Forms.CheckBox checkBox_ciclico_6104_7104;
         private System.Windows.Forms.Button button_tx;
         private System.Windows.Forms.Button button_rx;
-        private System.Windows.Forms.TextBox textBox11;
+        private System.Windows.Forms.TextBox textBox_estado;
         private System.Windows.Forms.Button buttonExit;
         private System.Windows.Forms.Timer timerMain;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timer_piscar;
         private System.Windows.Forms.Timer timer_watch_dog;
         private System.Windows.Forms.ToolTip toolTip1;
     }

@@ -383,8 +383,8 @@ namespace Microsoft.Samples.SerialTest
             else
                 button_coil27_6104.Image = SerialURP_CP.Properties.Resources.quadrado_branco;
 
-            textBox11.Text = "Aguardando comando";
-            textBox11.BackColor = System.Drawing.SystemColors.Window;
+            textBox_estado.Text = "Aguardando comando";
+            textBox_estado.BackColor = System.Drawing.SystemColors.Window;
             piscar = false;
         }
 
@@ -458,7 +458,7 @@ namespace Microsoft.Samples.SerialTest
         private void falha_na_porta()
         {
             cancela_pedidos();
-            textBox11.Text = "Serial COM ou Endereço na rede selecionados não respondem";
+            textBox_estado.Text = "Serial COM ou Endereço na rede selecionados não respondem";
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace Microsoft.Samples.SerialTest
 
                 desconectar();
 
-                textBox11.Text = "Identificador não corresponde ao URPE6104/7104  ";
+                textBox_estado.Text = "Identificador não corresponde ao URPE6104/7104  ";
                 lendo_perfil_oscilo_eventos = false;
                
                 oscilo_pre_leitura_config = false;
@@ -574,7 +574,7 @@ namespace Microsoft.Samples.SerialTest
             if (tipo_float == 77)
             {
                 seleciona_1A_5A = 0;
-                this.comboBox4.Text = "URPEX104-1A";
+                this.comboBox_modelo.Text = "URPEX104-1A";
                 this.textBox_reg136_URPEX104.Text = "S" + tipo_float;
                 this.textBox_reg137_URPEX104.Text = "V" + versao_float;
 
@@ -582,7 +582,7 @@ namespace Microsoft.Samples.SerialTest
             if (tipo_float == 13)
             {
                 seleciona_1A_5A = 5;
-                this.comboBox4.Text = "URPEX104-5A";
+                this.comboBox_modelo.Text = "URPEX104-5A";
                 this.textBox_reg136_URPEX104.Text = "S" + tipo_float;
                 this.textBox_reg137_URPEX104.Text = "V" + versao_float;
             }
@@ -896,10 +896,10 @@ namespace Microsoft.Samples.SerialTest
             BinaryReader myBR; //para ler o arquivo
 
             // Factory defaults are loaded only when nothing has yet been read from the relay or a
-            // file. The 1A or 5A file is chosen by the model text in comboBox4.
+            // file. The 1A or 5A file is chosen by the model text in comboBox_modelo.
             if ((!arquivo_lido) && (!rele_lido))
             {
-                if (comboBox4.Text == "URPEx104-1A")
+                if (comboBox_modelo.Text == "URPEx104-1A")
                 {
                     //arquivo padrao de fabrica  
                     myFile = new FileStream(path_config1_URPEx104, FileMode.Open, FileAccess.ReadWrite);
@@ -939,7 +939,7 @@ namespace Microsoft.Samples.SerialTest
                     myFile.Close();
                 }
                
-                if (comboBox4.Text == "URPEx104-5A")
+                if (comboBox_modelo.Text == "URPEx104-5A")
                 {
                     //arquivo padrao de fabrica  
                     myFile = new FileStream(path_config2_URPEx104, FileMode.Open, FileAccess.ReadWrite);
@@ -1050,8 +1050,8 @@ namespace Microsoft.Samples.SerialTest
             maskedTextBox_reg063.Text = tmp_string;
 
 
-            textBox11.Text = "Aguardando comando";
-            textBox11.BackColor = System.Drawing.SystemColors.Window;
+            textBox_estado.Text = "Aguardando comando";
+            textBox_estado.BackColor = System.Drawing.SystemColors.Window;
             piscar = false;
         }
         #endregion
@@ -1066,7 +1066,7 @@ namespace Microsoft.Samples.SerialTest
         {
             int i;
 
-            textBox11.Text = "Lendo Arquivo";
+            textBox_estado.Text = "Lendo Arquivo";
             OpenFileDialog OpenFileDialog1;
             FileStream myFile;    //para ler o arquivo
             BinaryReader myBR; //para ler o arquivo
@@ -1111,13 +1111,13 @@ namespace Microsoft.Samples.SerialTest
                     if (tipo_float_6104_7104_1A==77)// modelo para selecão do combo box
                     {
                         seleciona_1A_5A = 0;
-                        comboBox4.Text = "URPX104-1A";
+                        comboBox_modelo.Text = "URPX104-1A";
                     }
                     else
                         if (tipo_float_6104_7104_5A ==13)// modelo para selecão do combo box
                         {
                             seleciona_1A_5A = 5;
-                            comboBox4.Text = "URPX104-5A";
+                            comboBox_modelo.Text = "URPX104-5A";
                         }
 
 
@@ -1140,8 +1140,8 @@ namespace Microsoft.Samples.SerialTest
                 prog_view_run = false;
             }
 
-            textBox11.Text = "Aguardando comando";
-            textBox11.BackColor = System.Drawing.SystemColors.Window;
+            textBox_estado.Text = "Aguardando comando";
+            textBox_estado.BackColor = System.Drawing.SystemColors.Window;
             piscar = false;
 
         }
@@ -1225,8 +1225,8 @@ namespace Microsoft.Samples.SerialTest
             }
 
 
-            textBox11.Text = "Aguardando comando";
-            textBox11.BackColor = System.Drawing.SystemColors.Window;
+            textBox_estado.Text = "Aguardando comando";
+            textBox_estado.BackColor = System.Drawing.SystemColors.Window;
             piscar = false;
         }
         #endregion

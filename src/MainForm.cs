@@ -66,7 +66,7 @@ namespace Microsoft.Samples.SerialTest {
             // The UI is restored even when the port is already closed or never opened. The status
             // text and the closing of the connection happen only while the port is still open.
             if(modbus != null && modbus.IsOpen){ 
-                textBox11.Text = "Aguardando comando";
+                textBox_estado.Text = "Aguardando comando";
                 Cursor.Current = Cursors.WaitCursor;
                 CloseConnection();
                 Cursor.Current = Cursors.Arrow;
@@ -87,25 +87,25 @@ namespace Microsoft.Samples.SerialTest {
             desconectar();
         }
 
-        private void textBox11_TextChanged(object sender, EventArgs e) {
+        private void textBox_estado_TextChanged(object sender, EventArgs e) {
 
         }
 
-        private void timer1_Tick(object sender, EventArgs e) {
+        private void timer_piscar_Tick(object sender, EventArgs e) {
 
             // Only these exact status texts blink, unless piscar forces blinking. A change to any
             // of these messages elsewhere stops the blinking.
-            if (piscar || textBox11.Text == "AGUARDANDO TERMO DE RESPONSABILIDADE"
-                       || textBox11.Text == "Serial COM ou Endereço na rede selecionados não respondem"
-                       || textBox11.Text == "Dados Inválidos"
-                       || textBox11.Text == "Identificador não corresponde ao URPE6104/7104  ") {
+            if (piscar || textBox_estado.Text == "AGUARDANDO TERMO DE RESPONSABILIDADE"
+                       || textBox_estado.Text == "Serial COM ou Endereço na rede selecionados não respondem"
+                       || textBox_estado.Text == "Dados Inválidos"
+                       || textBox_estado.Text == "Identificador não corresponde ao URPE6104/7104  ") {
                 if (!blink) {
                     blink = true;
-                    textBox11.BackColor = SystemColors.InactiveCaptionText;
+                    textBox_estado.BackColor = SystemColors.InactiveCaptionText;
                 }
                 else {
                     blink = false;
-                    textBox11.BackColor = SystemColors.Window;
+                    textBox_estado.BackColor = SystemColors.Window;
                 }
             }
             // This counter goes up on every tick, whether or not the text is blinking.
@@ -220,16 +220,16 @@ namespace Microsoft.Samples.SerialTest {
             }
         }
 
-        private void comboBox4_SelectedIndexChanged(object sender, EventArgs e) {
+        private void comboBox_modelo_SelectedIndexChanged(object sender, EventArgs e) {
 
             // Only these two variant texts change the selection. Any other text keeps the previous
             // seleciona_1A_5A, but the tooltips are still reapplied from it.
-            if (comboBox4.Text == "URPEx104-1A") {
+            if (comboBox_modelo.Text == "URPEx104-1A") {
                 seleciona_1A_5A = 0;
                 // tipo_versao differs between the two variants only in byte 3.
                 tipo_versao[0] = 0; tipo_versao[1] = 0; tipo_versao[2] = 0; tipo_versao[3] = 0x4D; tipo_versao[4] = 0; tipo_versao[5] = 0x07; tipo_versao[6] = 0x18;
             }
-            if (comboBox4.Text == "URPEx104-5A") {
+            if (comboBox_modelo.Text == "URPEx104-5A") {
                 seleciona_1A_5A = 5;
                 tipo_versao[0] = 0; tipo_versao[1] = 0; tipo_versao[2] = 0; tipo_versao[3] = 0x0D; tipo_versao[4] = 0; tipo_versao[5] = 0x07; tipo_versao[6] = 0x18;
             }

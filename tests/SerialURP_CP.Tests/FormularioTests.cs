@@ -26,7 +26,7 @@ namespace SerialURP_CP.Tests {
                 Assert.Same(j.Campo<TabPage>("tabPage_configuracoes_6104_7104"), j.Campo<TabControl>("tabControl_URPE_6104_7104").SelectedTab);
             }
             using (Janela j = new Janela(pasta)) {
-                Assert.Equal("Aguardando comando", j.Campo<TextBox>("textBox11").Text);
+                Assert.Equal("Aguardando comando", j.Campo<TextBox>("textBox_estado").Text);
                 Assert.True(j.Campo<Button>("carregar_config_icone").Enabled);
                 Assert.Same(j.Campo<TabPage>("tabPage_configuracoes_6104_7104"), j.Campo<TabControl>("tabControl_URPE_6104_7104").SelectedTab);
             }
@@ -72,12 +72,12 @@ namespace SerialURP_CP.Tests {
                 MaskedTextBox tag51 = j.Campo<MaskedTextBox>("maskedTextBox_reg051");
                 j.Entra("maskedTextBox_reg051", "10");
 
-                j.Campo<ComboBox>("comboBox4").SelectedIndex = 0;
+                j.Campo<ComboBox>("comboBox_modelo").SelectedIndex = 0;
                 Assert.Equal("Faixa: 1 a 16", dicas.GetToolTip(tag51));
                 j.Entra("maskedTextBox_reg051", "40");
                 Assert.Equal("ERRO", tag51.Text);
 
-                j.Campo<ComboBox>("comboBox4").SelectedIndex = 1;
+                j.Campo<ComboBox>("comboBox_modelo").SelectedIndex = 1;
                 Assert.Equal("Faixa: 5 a 80", dicas.GetToolTip(tag51));
                 Assert.Equal("Faixa: 0 a 20", dicas.GetToolTip(j.Campo<MaskedTextBox>("maskedTextBox_reg059")));
                 j.Entra("maskedTextBox_reg051", "40");
@@ -137,7 +137,7 @@ namespace SerialURP_CP.Tests {
         public void Arquivo_gravado_e_aberto_pelos_tres_caminhos_mostra_os_mesmos_ajustes() {
             using (Janela j = new Janela()) {
                 Aceita(j);
-                j.Campo<ComboBox>("comboBox4").SelectedIndex = 0;
+                j.Campo<ComboBox>("comboBox_modelo").SelectedIndex = 0;
                 j.Entra("maskedTextBox_reg051", "1");
                 j.Entra("maskedTextBox_reg051", "3.5");
                 string rco = j.Arquivo("ajustes.rco");
@@ -153,13 +153,13 @@ namespace SerialURP_CP.Tests {
                 MaskedTextBox tag51 = j.Campo<MaskedTextBox>("maskedTextBox_reg051");
                 foreach (System.Action abre in new System.Action[] {
                         () => j.Campo<Button>("button_ler_arquivo_icone").PerformClick(),
-                        () => j.Campo<ToolStripButton>("toolStripButton1").PerformClick(),
+                        () => j.Campo<ToolStripButton>("toolStripButton_abrir_arquivo").PerformClick(),
                         () => j.Campo<ToolStripMenuItem>("abrirToolStripMenuItem").PerformClick() }) {
                     j.Entra("maskedTextBox_reg051", "9");
-                    j.Campo<ComboBox>("comboBox4").SelectedIndex = 1;
+                    j.Campo<ComboBox>("comboBox_modelo").SelectedIndex = 1;
                     j.Dialogo(rco, abre);
                     Assert.Equal("3.504", tag51.Text);
-                    Assert.Equal("URPEx104-1A", j.Campo<ComboBox>("comboBox4").Text);
+                    Assert.Equal("URPEx104-1A", j.Campo<ComboBox>("comboBox_modelo").Text);
                     Assert.Equal("S77", j.Campo<TextBox>("textBox_reg136_URPEX104").Text);
                 }
             }

@@ -10,7 +10,7 @@ namespace SerialURP_CP.Tests {
         [Fact]
         public void Inicio_mostra_o_termo_com_as_funcoes_desligadas_e_cria_os_arquivos_de_fabrica() {
             using (Janela j = new Janela()) {
-                Assert.Equal("AGUARDANDO TERMO DE RESPONSABILIDADE", j.Campo<TextBox>("textBox11").Text);
+                Assert.Equal("AGUARDANDO TERMO DE RESPONSABILIDADE", j.Campo<TextBox>("textBox_estado").Text);
                 Assert.Same(j.Campo<TabControl>("tabControl_URPE_6104_7104").TabPages[0], j.Campo<TabControl>("tabControl_URPE_6104_7104").SelectedTab);
                 Assert.False(j.Campo<Button>("ler_config_icone").Enabled);
                 Assert.False(j.Campo<Button>("button_gravar_arquivo_icone").Enabled);
@@ -19,7 +19,7 @@ namespace SerialURP_CP.Tests {
                 Assert.Equal(42, new FileInfo(j.Arquivo("c:\\Calvano\\URPE_6104_7104\\Config\\padrao_fabrica_5A.rco")).Length);
 
                 // The status blinks.
-                TextBox estado = j.Campo<TextBox>("textBox11");
+                TextBox estado = j.Campo<TextBox>("textBox_estado");
                 Color cor = estado.BackColor;
                 Assert.True(j.Espera(1500, () => estado.BackColor != cor));
             }

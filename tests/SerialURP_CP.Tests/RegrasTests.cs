@@ -17,7 +17,7 @@ namespace SerialURP_CP.Tests {
                 ToolTip dicas = j.Campo<ToolTip>("toolTip1");
 
                 foreach (int modelo in new[] { 0, 5 }) {
-                    j.Campo<ComboBox>("comboBox4").SelectedIndex = modelo == 0 ? 0 : 1;
+                    j.Campo<ComboBox>("comboBox_modelo").SelectedIndex = modelo == 0 ? 0 : 1;
                     for (int tag = 51; tag <= 63; tag++) {
                         if (tag == 55 || tag == 56) continue;
                         int bloco = (tag - 50) * 7, minimo = atributo[bloco + modelo], maximo = atributo[bloco + modelo + 1];

@@ -51,7 +51,7 @@ namespace SerialURP_CP.Tests {
                 LeConfiguracao(j);
                 Assert.Equal("S77", j.Campo<TextBox>("textBox_reg136_URPEX104").Text);
                 Assert.Equal("V7.18", j.Campo<TextBox>("textBox_reg137_URPEX104").Text);
-                Assert.Equal("URPEx104-1A", j.Campo<ComboBox>("comboBox4").Text);
+                Assert.Equal("URPEx104-1A", j.Campo<ComboBox>("comboBox_modelo").Text);
                 string[] esperado = { "3", "2.5", "off", "2", null, null, "500", "off", "1.25", "2", "off", "0.5", "40" };
                 for (int tag = 51; tag <= 63; tag++)
                     if (esperado[tag - 51] != null) Assert.Equal(esperado[tag - 51], j.Campo<MaskedTextBox>("maskedTextBox_reg0" + tag).Text);
@@ -128,12 +128,12 @@ namespace SerialURP_CP.Tests {
             using (Linha linha = new Linha(pasta))
             using (Janela j = Inicia(pasta)) {
                 // Before any link it does nothing.
-                j.Campo<ToolStripButton>("toolStripButton4").PerformClick();
+                j.Campo<ToolStripButton>("toolStripButton_le_configuracao").PerformClick();
                 TextBox ia = IniciaCiclo(j);
 
                 linha.Muda("registro", 0, 0x0700);
                 linha.Muda("registro", 12, 0x1400);
-                j.Campo<ToolStripButton>("toolStripButton4").PerformClick();
+                j.Campo<ToolStripButton>("toolStripButton_le_configuracao").PerformClick();
                 Assert.True(j.Espera(20000, () => j.Campo<MaskedTextBox>("maskedTextBox_reg051").Text == "7"));
                 // The new CT ratio, 20, halves the current shown by the next cycles.
                 Assert.True(j.Espera(20000, () => ia.Text == "30"));
@@ -150,7 +150,7 @@ namespace SerialURP_CP.Tests {
                 j.Entra("maskedTextBox_reg051", "40");
                 j.Entra("maskedTextBox_reg051", "12.5");
                 j.Campo<Button>("ler_config_icone").PerformClick();
-                Assert.Equal("Serial COM ou Endereço na rede selecionados não respondem", j.Campo<TextBox>("textBox11").Text);
+                Assert.Equal("Serial COM ou Endereço na rede selecionados não respondem", j.Campo<TextBox>("textBox_estado").Text);
                 Assert.True(j.Campo<Button>("ler_config_icone").Enabled);
 
                 using (Linha linha = new Linha(Janela.NovaPasta())) {
