@@ -444,7 +444,7 @@ namespace Microsoft.Samples.SerialTest
         private void TIME_DNP_PARA_BCD()
         {
             byte i;
-            int indice, altera, altera_alto;
+            int indice, segundos, segundos_alto;
             int millis;
 
             // The millisecond part is taken before the division so it survives. For example, a
@@ -452,18 +452,18 @@ namespace Microsoft.Samples.SerialTest
             millis = (int)(time_tic_dnp % 1000);
             time_tic_dnp /= 1000;
             // The seconds are held as two 16-bit halves so they can be compared against the
-            // low/high word pairs in the tables. 70000 seconds gives altera 4464 and altera_alto
-            // 1.
-            altera = (int)(time_tic_dnp & 0x0000FFFF);
+            // low/high word pairs in the tables. 70000 seconds gives segundos 4464 and
+            // segundos_alto 1.
+            segundos = (int)(time_tic_dnp & 0x0000FFFF);
             time_tic_dnp >>= 16;
-            altera_alto = (int)time_tic_dnp;
+            segundos_alto = (int)time_tic_dnp;
 
             for (i = 0; i < 71; i++)
             {
                 indice = i * 2;
                 // The search stops at the first entry above the remaining seconds. It then steps
                 // back one entry, to the last boundary already reached.
-                if ((SEGUNDOS_POR_ANO[indice + 1] == altera_alto && SEGUNDOS_POR_ANO[indice] > altera) || SEGUNDOS_POR_ANO[indice + 1] > altera_alto)
+                if ((SEGUNDOS_POR_ANO[indice + 1] == segundos_alto && SEGUNDOS_POR_ANO[indice] > segundos) || SEGUNDOS_POR_ANO[indice + 1] > segundos_alto)
                 {
                     // Stepping back assumes the first table entry is never above the remaining
                     // seconds. If it were, i would wrap to 255 on the byte and the index would
@@ -475,15 +475,15 @@ namespace Microsoft.Samples.SerialTest
                     // This is a borrow across the two 16-bit halves. The low word wraps modulo
                     // 65536 and one is taken from the high word before the high words are
                     // subtracted.
-                    if (altera < SEGUNDOS_POR_ANO[indice])
+                    if (segundos < SEGUNDOS_POR_ANO[indice])
                     {
-                        altera = (altera - SEGUNDOS_POR_ANO[indice]) & 0xFFFF;
-                        altera_alto -= 1;
+                        segundos = (segundos - SEGUNDOS_POR_ANO[indice]) & 0xFFFF;
+                        segundos_alto -= 1;
                     }
                     else
-                        altera -= SEGUNDOS_POR_ANO[indice];
+                        segundos -= SEGUNDOS_POR_ANO[indice];
 
-                    altera_alto -= SEGUNDOS_POR_ANO[indice + 1];
+                    segundos_alto -= SEGUNDOS_POR_ANO[indice + 1];
                     // Setting i past the loop bound ends the search after the first match. If no
                     // entry matches, the buffer_rel slot keeps its earlier value and nothing is
                     // subtracted.
@@ -498,7 +498,7 @@ namespace Microsoft.Samples.SerialTest
                 for (i = 0; i < 13; i++)
                 {
                     indice = i * 2;
-                    if ((SEG_NO_ANO_BIS[indice + 1] == altera_alto && SEG_NO_ANO_BIS[indice] > altera) || SEG_NO_ANO_BIS[indice + 1] > altera_alto)
+                    if ((SEG_NO_ANO_BIS[indice + 1] == segundos_alto && SEG_NO_ANO_BIS[indice] > segundos) || SEG_NO_ANO_BIS[indice + 1] > segundos_alto)
                     {
                         i--;
                         indice = i * 2;
@@ -506,15 +506,15 @@ namespace Microsoft.Samples.SerialTest
                         // stored as the zero-based table index.
                         buffer_rel[1] = (byte)(i + 1);
 
-                        if (altera < SEG_NO_ANO_BIS[indice])
+                        if (segundos < SEG_NO_ANO_BIS[indice])
                         {
-                            altera = (altera - SEG_NO_ANO_BIS[indice]) & 0xFFFF;
-                            altera_alto -= 1;
+                            segundos = (segundos - SEG_NO_ANO_BIS[indice]) & 0xFFFF;
+                            segundos_alto -= 1;
                         }
                         else
-                            altera -= SEG_NO_ANO_BIS[indice];
+                            segundos -= SEG_NO_ANO_BIS[indice];
 
-                        altera_alto -= SEG_NO_ANO_BIS[indice + 1];
+                        segundos_alto -= SEG_NO_ANO_BIS[indice + 1];
                         i = 100;
                     }
                 }
@@ -524,21 +524,21 @@ namespace Microsoft.Samples.SerialTest
                 for (i = 0; i < 13; i++)
                 {
                     indice = i * 2;
-                    if ((SEG_NO_ANO[indice + 1] == altera_alto && SEG_NO_ANO[indice] > altera) || SEG_NO_ANO[indice + 1] > altera_alto)
+                    if ((SEG_NO_ANO[indice + 1] == segundos_alto && SEG_NO_ANO[indice] > segundos) || SEG_NO_ANO[indice + 1] > segundos_alto)
                     {
                         i--;
                         indice = i * 2;
                         buffer_rel[1] = (byte)(i + 1);
 
-                        if (altera < SEG_NO_ANO[indice])
+                        if (segundos < SEG_NO_ANO[indice])
                         {
-                            altera = (altera - SEG_NO_ANO[indice]) & 0xFFFF;
-                            altera_alto -= 1;
+                            segundos = (segundos - SEG_NO_ANO[indice]) & 0xFFFF;
+                            segundos_alto -= 1;
                         }
                         else
-                            altera -= SEG_NO_ANO[indice];
+                            segundos -= SEG_NO_ANO[indice];
 
-                        altera_alto -= SEG_NO_ANO[indice + 1];
+                        segundos_alto -= SEG_NO_ANO[indice + 1];
                         i = 100;
                     }
                 }
@@ -547,21 +547,21 @@ namespace Microsoft.Samples.SerialTest
             for (i = 0; i < 32; i++)
             {
                 indice = i * 2;
-                if ((SEG_NO_DIA[indice + 1] == altera_alto && SEG_NO_DIA[indice] > altera) || SEG_NO_DIA[indice + 1] > altera_alto)
+                if ((SEG_NO_DIA[indice + 1] == segundos_alto && SEG_NO_DIA[indice] > segundos) || SEG_NO_DIA[indice + 1] > segundos_alto)
                 {
                     i--;
                     indice = i * 2;
                     buffer_rel[2] = (byte)(i + 1);            
 
-                    if (altera < SEG_NO_DIA[indice])
+                    if (segundos < SEG_NO_DIA[indice])
                     {
-                        altera = (altera - SEG_NO_DIA[indice]) & 0xFFFF;
-                        altera_alto -= 1;
+                        segundos = (segundos - SEG_NO_DIA[indice]) & 0xFFFF;
+                        segundos_alto -= 1;
                     }
                     else
-                        altera -= SEG_NO_DIA[indice];
+                        segundos -= SEG_NO_DIA[indice];
 
-                    altera_alto -= SEG_NO_DIA[indice + 1];
+                    segundos_alto -= SEG_NO_DIA[indice + 1];
                     i = 100;
                 }
             }
@@ -569,21 +569,21 @@ namespace Microsoft.Samples.SerialTest
             for (i = 0; i < 25; i++)
             {
                 indice = i * 2;
-                if ((SEG_NA_HORA[indice + 1] == altera_alto && SEG_NA_HORA[indice] > altera) || SEG_NA_HORA[indice + 1] > altera_alto)
+                if ((SEG_NA_HORA[indice + 1] == segundos_alto && SEG_NA_HORA[indice] > segundos) || SEG_NA_HORA[indice + 1] > segundos_alto)
                 {
                     i--;
                     indice = i * 2;
                     buffer_rel[3] = i;
 
-                    if (altera < SEG_NA_HORA[indice])
+                    if (segundos < SEG_NA_HORA[indice])
                     {
-                        altera = (altera - SEG_NA_HORA[indice]) & 0xFFFF;
-                        altera_alto -= 1;
+                        segundos = (segundos - SEG_NA_HORA[indice]) & 0xFFFF;
+                        segundos_alto -= 1;
                     }
                     else
-                        altera -= SEG_NA_HORA[indice];
+                        segundos -= SEG_NA_HORA[indice];
 
-                    altera_alto -= SEG_NA_HORA[indice + 1];
+                    segundos_alto -= SEG_NA_HORA[indice + 1];
                     i = 100;
                 }
             }
@@ -591,8 +591,8 @@ namespace Microsoft.Samples.SerialTest
             // Once the hours are removed, what is left is below one hour and fits in the low word.
             // 3725 seconds gives minute 62, so the hour table must already have taken out whole
             // hours. A remainder of 125 gives minute 2 and second 5.
-            buffer_rel[4] = (byte)(altera / 60);
-            buffer_rel[5] = (byte)(altera - (buffer_rel[4] * 60));
+            buffer_rel[4] = (byte)(segundos / 60);
+            buffer_rel[5] = (byte)(segundos - (buffer_rel[4] * 60));
 
             // Milliseconds are split into decimal digits. 567 gives 5, 6 and 7.
             buffer_rel[6] = (byte)(millis / 100);
